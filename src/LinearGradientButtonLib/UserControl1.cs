@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO.Ports;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -114,6 +117,7 @@ namespace LinearGradientButtonLib
         public SolidBrush m_Sbrush_Zero1 = new SolidBrush(Color.FromArgb(225, 225, 0));
         public int m_ColorModeIndex;
         public bool bDrawthumbhs = true;
+        public CodersParams codersParams = new CodersParams();
         #endregion
 
         #region state
@@ -170,6 +174,20 @@ namespace LinearGradientButtonLib
         private Point m_Cursor1, m_Cursor2;
         private bool m_CursorOn;
 
+        private DeCoders m_DeCoders;
+        private bool m_bCoders;
+        private bool m_bDecodeOn;
+        private Bitmap m_DecoderLayer;
+
+        private bool m_BgVisible;
+        private Bitmap m_BgImage;
+        private Point m_BgStep, m_BgSlider;
+        private float m_BgZoomX = 1, m_BgZoomY = 1;
+        private byte m_BgAlpha = 255;
+        private bool m_BgGray;
+
+        private readonly PrintDocument m_PrintDocument = new PrintDocument();
+
         private ContextMenuStrip m_Menu;
         private ToolStripMenuItem m_MenuMath, m_MenuFFT, m_MenuFullScreen, m_MenuDark, m_MenuLight;
         #endregion
@@ -188,6 +206,7 @@ namespace LinearGradientButtonLib
             m_OverlayTimer.Interval = 1500;
             m_OverlayTimer.Tick += delegate { m_OverlayTimer.Stop(); m_Overlay = null; Invalidate(); };
             InitMenu();
+            m_PrintDocument.PrintPage += PrintPage;
             UpdateLayout();
         }
 
@@ -196,6 +215,7 @@ namespace LinearGradientButtonLib
             if (disposing)
             {
                 m_OverlayTimer.Dispose();
+                m_PrintDocument.Dispose();
                 if (m_AfterGlowBitmap != null)
                 {
                     m_AfterGlowBitmap.Dispose();
@@ -1100,6 +1120,369 @@ namespace LinearGradientButtonLib
         }
         #endregion
 
+        #region decoders
+        public bool getIsdecodersParmObject()
+        {
+            return codersParams != null;
+        }
+
+        /// <summary>
+        /// Volts per code and zero codes of both channels, and the logic threshold in volts.
+        /// </summary>
+        public void setdecoderPubparams(double scaleA, double scaleB, int zeroA, int zeroB, double triggerVoltage)
+        {
+            codersParams.pup.tempscalechA = scaleA;
+            codersParams.pup.tempscalechB = scaleB;
+            codersParams.pup.VbiasZero0 = zeroA;
+            codersParams.pup.VbiasZero1 = zeroB;
+            codersParams.pup.TriggerVoltage = triggerVoltage;
+            decodeRefresh();
+        }
+
+        /// <summary>
+        /// One setting of the Decode tab. UART: 0 baud rate, 1 data bits (text), 2 parity, 3 stop
+        /// bits, 4 bit invert, 5 enable voltage, 6 data-bit order. I2C: 0 bit invert, 1 enable
+        /// voltage, 2 data-bit order. CAN: 0 single or differential line, 1-5 the frame types (1
+        /// on, 0 off), 6 single-line channel, 7 differential wiring, 8 ID penalty zone.
+        /// </summary>
+        public void setdecoderparams(DeCodersMode mode, int index, object value)
+        {
+            switch (mode)
+            {
+                case DeCodersMode.UART:
+                    CodersParams.UartParams uart = codersParams.puart;
+                    switch (index)
+                    {
+                        case 0: uart.BaudRate = double.Parse((string)value); break;
+                        case 1: uart.DataBits = int.Parse((string)value); break;
+                        case 2: uart.Parity = (Parity)value; break;
+                        case 3: uart.StopBits = (StopBits)value; break;
+                        case 4: uart.bitsor = (int)value; break;
+                        case 5: uart.potentialEnergy = (int)value; break;
+                        case 6: uart.databitsinvert = (int)value; break;
+                    }
+                    break;
+                case DeCodersMode.I2C:
+                    switch (index)
+                    {
+                        case 0: codersParams.piic.bitsor = (int)value; break;
+                        case 1: codersParams.piic.potentialEnergy = (int)value; break;
+                        case 2: codersParams.piic.databitsinvert = (int)value; break;
+                    }
+                    break;
+                case DeCodersMode.CAN:
+                    CodersParams.CanParams can = codersParams.pcan;
+                    if (index >= 1 && index <= 5)
+                    {
+                        int bit = 1 << (index - 1);
+                        can.dataType = (int)value == 1 ? can.dataType | bit : can.dataType & ~bit;
+                        break;
+                    }
+                    switch (index)
+                    {
+                        case 0: can.sdLine = (int)value; break;
+                        case 6: can.linkModeS = (int)value; break;
+                        case 7: can.linkModeD = (int)value; break;
+                        case 8: can.idPenaltyZone = (int)value; break;
+                    }
+                    break;
+            }
+            decodeRefresh();
+        }
+
+        public void initdeCodersAction(DeCodersMode mode)
+        {
+            m_DeCoders = new DeCoders(mode, this);
+        }
+
+        public void setbcoders(bool on)
+        {
+            m_bCoders = on;
+        }
+
+        public void DecodeOnOffHelp(bool on)
+        {
+            m_bDecodeOn = on;
+            decodeRefresh();
+        }
+
+        public void decodeRefresh()
+        {
+            if (m_DeCoders != null && m_DeCoders.coder != null)
+            {
+                m_DeCoders.coder.Refresh();
+            }
+            RenderDecoders();
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Lets the decoder draw the current frame into its own layer, which OnPaint puts over the
+        /// traces. Decoding runs once a frame, not at every paint.
+        /// </summary>
+        private void RenderDecoders()
+        {
+            if (!m_bCoders || !m_bDecodeOn || m_DeCoders == null || m_DeCoders.coder == null || !m_HasFrame)
+            {
+                if (m_DecoderLayer != null)
+                {
+                    m_DecoderLayer.Dispose();
+                    m_DecoderLayer = null;
+                }
+                return;
+            }
+            if (m_DecoderLayer == null || m_DecoderLayer.Size != Size)
+            {
+                if (m_DecoderLayer != null)
+                {
+                    m_DecoderLayer.Dispose();
+                }
+                m_DecoderLayer = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+            }
+            using (Graphics g = Graphics.FromImage(m_DecoderLayer))
+            {
+                g.Clear(Color.Transparent);
+                lock (m_lock)
+                {
+                    m_DeCoders.coder.Draw(g);
+                }
+            }
+        }
+        #endregion
+
+        #region background image
+        public void setDrawBackgroundImageVisible(bool on)
+        {
+            m_BgVisible = on;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Back to the image fitted to the plot: no offset, zoom 1, opaque, in colour.
+        /// </summary>
+        public void initDrawBackgroundImagepm()
+        {
+            m_BgStep = Point.Empty;
+            m_BgSlider = Point.Empty;
+            m_BgZoomX = m_BgZoomY = 1;
+            m_BgAlpha = 255;
+            m_BgGray = false;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Keeps a copy: the caller disposes the image.
+        /// </summary>
+        public void setDrawBackgroundImage(Image image)
+        {
+            if (m_BgImage != null)
+            {
+                m_BgImage.Dispose();
+            }
+            m_BgImage = new Bitmap(image);
+            Invalidate();
+        }
+
+        /// <summary>
+        /// 0 moves the image up a pixel, 1 down, 2 back.
+        /// </summary>
+        public void SetaxisRectbImageYpos(int move)
+        {
+            m_BgStep.Y = move == 2 ? 0 : m_BgStep.Y + (move == 0 ? -1 : 1);
+            m_BgSlider.Y = move == 2 ? 0 : m_BgSlider.Y;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// 0 moves the image left a pixel, 1 right, 2 back.
+        /// </summary>
+        public void SetaxisRectbImageXpos(int move)
+        {
+            m_BgStep.X = move == 2 ? 0 : m_BgStep.X + (move == 0 ? -1 : 1);
+            m_BgSlider.X = move == 2 ? 0 : m_BgSlider.X;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Moves the image down by value/max of the plot height.
+        /// </summary>
+        public void SettrackBarUDpixel(int value, int max)
+        {
+            m_BgSlider.Y = max == 0 ? 0 : value * GraphRect.Height / max;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Moves the image right by value/max of the plot width.
+        /// </summary>
+        public void SettrackBarLRpixel(int value, int max)
+        {
+            m_BgSlider.X = max == 0 ? 0 : value * GraphRect.Width / max;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// 255 is opaque.
+        /// </summary>
+        public void SetTransparency(byte alpha)
+        {
+            m_BgAlpha = alpha;
+            Invalidate();
+        }
+
+        public void SetbgImgToGray(bool gray)
+        {
+            m_BgGray = gray;
+            Invalidate();
+        }
+
+        public void SetdbiXZoom()
+        {
+            SetdbiXZoomss(Math.Min(2f, m_BgZoomX + 0.05f));
+        }
+
+        public void SetdbiXZooms()
+        {
+            SetdbiXZoomss(Math.Max(0.05f, m_BgZoomX - 0.05f));
+        }
+
+        public void SetdbiXZoomTodef()
+        {
+            SetdbiXZoomss(1);
+        }
+
+        public void SetdbiXZoomss(float zoom)
+        {
+            m_BgZoomX = zoom;
+            Invalidate();
+        }
+
+        public void SetdbiYZoom()
+        {
+            SetdbiYZoomss(Math.Min(2f, m_BgZoomY + 0.05f));
+        }
+
+        public void SetdbiYZooms()
+        {
+            SetdbiYZoomss(Math.Max(0.05f, m_BgZoomY - 0.05f));
+        }
+
+        public void SetdbiYZoomTodef()
+        {
+            SetdbiYZoomss(1);
+        }
+
+        public void SetdbiYZoomss(float zoom)
+        {
+            m_BgZoomY = zoom;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// The image fitted to the plot, zoomed and moved, with its transparency and gray level,
+        /// behind the grid.
+        /// </summary>
+        private void DrawBackgroundImage(Graphics g)
+        {
+            if (!m_BgVisible || m_BgImage == null)
+            {
+                return;
+            }
+            Rectangle dest = new Rectangle(GraphRect.Left + m_BgStep.X + m_BgSlider.X, GraphRect.Top + m_BgStep.Y + m_BgSlider.Y,
+                (int)(GraphRect.Width * m_BgZoomX), (int)(GraphRect.Height * m_BgZoomY));
+            float a = m_BgAlpha / 255f;
+            float r = m_BgGray ? 0.299f : 1, gr = m_BgGray ? 0.587f : 0, b = m_BgGray ? 0.114f : 0;
+            ColorMatrix matrix = m_BgGray
+                ? new ColorMatrix(new float[][] { new float[] { r, r, r, 0, 0 }, new float[] { gr, gr, gr, 0, 0 }, new float[] { b, b, b, 0, 0 }, new float[] { 0, 0, 0, a, 0 }, new float[] { 0, 0, 0, 0, 1 } })
+                : new ColorMatrix { Matrix33 = a };
+            using (ImageAttributes attributes = new ImageAttributes())
+            {
+                attributes.SetColorMatrix(matrix);
+                Region clip = g.Clip;
+                g.SetClip(GraphRect);
+                g.DrawImage(m_BgImage, dest, 0, 0, m_BgImage.Width, m_BgImage.Height, GraphicsUnit.Pixel, attributes);
+                g.Clip = clip;
+            }
+        }
+        #endregion
+
+        #region printing
+        /// <summary>
+        /// Prints the graph as it is shown.
+        /// </summary>
+        public void print()
+        {
+            using (PrintDialog dialog = new PrintDialog())
+            {
+                dialog.Document = m_PrintDocument;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    try
+                    {
+                        m_PrintDocument.Print();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Print");
+                    }
+                }
+            }
+        }
+
+        public void printView()
+        {
+            using (PrintPreviewDialog dialog = new PrintPreviewDialog())
+            {
+                dialog.Document = m_PrintDocument;
+                dialog.ShowDialog();
+            }
+        }
+
+        public void printSetup()
+        {
+            using (PageSetupDialog dialog = new PageSetupDialog())
+            {
+                dialog.Document = m_PrintDocument;
+                dialog.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// The graph fitted into the page margins, with the math axis when bPrintMathAxis is set.
+        /// </summary>
+        private void PrintPage(object sender, PrintPageEventArgs e)
+        {
+            using (Bitmap page = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
+            {
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    Render(g, true);
+                }
+                Rectangle m = e.MarginBounds;
+                float scale = Math.Min(m.Width / (float)page.Width, m.Height / (float)page.Height);
+                e.Graphics.DrawImage(page, m.Left, m.Top, page.Width * scale, page.Height * scale);
+            }
+        }
+
+        private void DrawMathAxis(Graphics g)
+        {
+            if (m_MathFlag == 0 || m_channelMask != 0x11)
+            {
+                return;
+            }
+            float zero = GraphRect.Top + m_MathZeroPosScale * GraphRect.Height;
+            using (SolidBrush brush = new SolidBrush(m_PenMath.Color))
+            {
+                for (int i = 0; i <= 10; i++)
+                {
+                    float y = GraphRect.Top + i * GraphRect.Height / 10f;
+                    string label = ((zero - y) / (GraphRect.Height / 10f) * m_AxisMathStep).ToString("0.###");
+                    g.DrawString(label, AxislFont, brush, GraphRect.Right - 4 - g.MeasureString(label, AxislFont).Width, y - 6);
+                }
+            }
+        }
+        #endregion
+
         #region layout and drawing
         protected override void OnResize(EventArgs e)
         {
@@ -1157,11 +1540,12 @@ namespace LinearGradientButtonLib
         {
             if (InvokeRequired && IsHandleCreated)
             {
-                BeginInvoke(new MethodInvoker(delegate { UpdateAfterGlow(); Invalidate(); }));
+                BeginInvoke(new MethodInvoker(delegate { UpdateAfterGlow(); RenderDecoders(); Invalidate(); }));
             }
             else
             {
                 UpdateAfterGlow();
+                RenderDecoders();
                 Invalidate();
             }
         }
@@ -1199,15 +1583,17 @@ namespace LinearGradientButtonLib
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Render(e.Graphics);
+            Render(e.Graphics, false);
         }
 
         /// <summary>
-        /// Draws the whole view: information strip, grid, axes, traces, markers and readouts.
+        /// Draws the whole view: information strip, background image, grid, axes, traces, decoded
+        /// values, markers and readouts.
         /// </summary>
-        private void Render(Graphics g)
+        private void Render(Graphics g, bool printing)
         {
             g.Clear(m_BkColor);
+            DrawBackgroundImage(g);
             if (m_bDeepmeasureOn && !m_DeepComputed && m_HasFrame)
             {
                 lock (m_lock)
@@ -1231,12 +1617,20 @@ namespace LinearGradientButtonLib
                     DrawTraces(g);
                     DrawMath(g);
                 }
+                if (m_DecoderLayer != null)
+                {
+                    g.DrawImageUnscaled(m_DecoderLayer, 0, 0);
+                }
                 DrawTriggerLevels(g);
                 DrawDeepMeasure(g);
                 g.Clip = clip;
                 DrawMarkers(g);
                 DrawThumb(g);
                 DrawReadouts(g, text);
+                if (printing && bPrintMathAxis)
+                {
+                    DrawMathAxis(g);
+                }
             }
         }
 
