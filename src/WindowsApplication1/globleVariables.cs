@@ -205,5 +205,91 @@ namespace WindowsApplication1
             }
             g_EventNum = (uint)Math.Max(1, Math.Ceiling(frameSeconds / 0.5));
         }
+
+        /// <summary>
+        /// Spectrum of channel ch (0 A, 1 B) of the frame: m_numFFT4Dispaly samples, one every
+        /// 500 * dataNumPerPixar / m_numFFT4Dispaly samples (at least 1) so that they span the
+        /// shown part, windowed by m_WinFun or m_WinFun1. Fills the amplitudes (in codes) and angles
+        /// of the first half of the bins, the DC value (mean code less the zero code) and
+        /// dbFFTfreqTransParameter (kHz per bin), and returns the frequency of the largest bin in
+        /// kHz.
+        /// </summary>
+        public static unsafe double FreqCaculate(double[] amplitude, double[] angle, int ch, double dataNumPerPixar)
+        {
+            int n = (int)m_numFFT4Dispaly;
+            int half = (int)(g_GlobSetting_struc.g_ReadDataCount / 2);
+            byte* s = (byte*)g_pBuffer + ch * half;
+            int step = Math.Max(1, (int)(500 * dataNumPerPixar / n));
+            int window = ch == 0 ? m_WinFun : m_WinFun1;
+            double[] re = new double[n], im = new double[n];
+            double sum = 0, gain = 0;
+            int count = Math.Min(n, half / step);
+            for (int i = 0; i < count; i++)
+            {
+                sum += s[i * step];
+            }
+            double mean = count > 0 ? sum / count : 0;
+            for (int i = 0; i < n; i++)
+            {
+                double x = 2 * Math.PI * i / (n - 1);
+                double w = window == 0 ? 0.5 - 0.5 * Math.Cos(x)
+                    : window == 1 ? 0.54 - 0.46 * Math.Cos(x)
+                    : window == 2 ? 0.42 - 0.5 * Math.Cos(x) + 0.08 * Math.Cos(2 * x) : 1;
+                re[i] = i < count ? (s[i * step] - mean) * w : 0;
+                gain += i < count ? w : 0;
+            }
+            // In-place radix-2 FFT with the precomputed twiddles e^(-j*2*pi*k/n).
+            for (int i = 1, j = 0; i < n; i++)
+            {
+                int bit = n >> 1;
+                for (; (j & bit) != 0; bit >>= 1)
+                {
+                    j ^= bit;
+                }
+                j ^= bit;
+                if (i < j)
+                {
+                    double t = re[i]; re[i] = re[j]; re[j] = t;
+                }
+            }
+            for (int len = 2; len <= n; len <<= 1)
+            {
+                int stride = n / len;
+                for (int i = 0; i < n; i += len)
+                {
+                    for (int k = 0; k < len / 2; k++)
+                    {
+                        tagCOMPLEX w = m_FFT4Dispalycomplex[k * stride];
+                        int a = i + k, b = a + len / 2;
+                        double tr = re[b] * w.Re - im[b] * w.Im, ti = re[b] * w.Im + im[b] * w.Re;
+                        re[b] = re[a] - tr;
+                        im[b] = im[a] - ti;
+                        re[a] += tr;
+                        im[a] += ti;
+                    }
+                }
+            }
+            int peak = 1;
+            for (int k = 0; k < n / 2; k++)
+            {
+                amplitude[k] = k == 0 ? 0 : 2 * Math.Sqrt(re[k] * re[k] + im[k] * im[k]) / gain;
+                angle[k] = Math.Atan2(im[k], re[k]);
+                if (amplitude[k] > amplitude[peak])
+                {
+                    peak = k;
+                }
+            }
+            double dc = mean - (ch == 0 ? g_VbiasZero0 : g_VbiasZero1);
+            if (ch == 0)
+            {
+                m_Ch1fftDCvalue = dc;
+            }
+            else
+            {
+                m_Ch2fftDCvalue = dc;
+            }
+            dbFFTfreqTransParameter = m_CurrentFreq / (double)step / n;
+            return peak * dbFFTfreqTransParameter;
+        }
     }
 }
