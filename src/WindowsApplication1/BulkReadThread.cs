@@ -1063,8 +1063,8 @@ namespace WindowsApplication1
                     c.ljtStorage1.SetRecordFunctional(true);
                 }
 
-                uint pUint = (uint)(int)((MyDLLimport.GetBuffer4Wr(0)));
-                c.ljtStorage1.SetData((IntPtr)(uint)(pUint), 0);
+                IntPtr pUint = MyDLLimport.GetBuffer4Wr(0);
+                c.ljtStorage1.SetData(pUint, 0);
 
                 // Progress is the total against frames done: a total of 10 with 3 left shows 7 of
                 // 10.

@@ -557,7 +557,7 @@ namespace WindowsApplication1
             SaveConfig(m_Myfilepath);
             notifyIconSYRERIA.Visible = false;
             notifyIconSYRERIA.Dispose();
-            syreriaStorage1.SetFileClose();
+            ljtStorage1.SetFileClose();
             // Environment.Exit ends the process even if foreground threads are still running.
             System.Environment.Exit(0);
         }

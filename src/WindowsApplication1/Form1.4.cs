@@ -80,7 +80,7 @@ namespace WindowsApplication1
 
             base.OnHandleCreated(e);
             mRecipientHandle = this.Handle;
-            this.RegisterForDeviceChangeLJT(true);
+            this.RegisterForDeviceChangeSYRERIA(true);
 
             BuildEventsForDAQ();
             globleVariables.g_GlobSetting_struc.g_dataNumPerPixar = 1;

@@ -186,7 +186,7 @@ namespace WindowsApplication1
             m_MystreamHead.Vscale_50mv_ch1 = globleVariables.g_VbiasScale_50mV_ch1;
             m_MystreamHead.Vscale_20mv_ch0 = globleVariables.g_VbiasScale_20mV_ch0;
             m_MystreamHead.Vscale_20mv_ch1 = globleVariables.g_VbiasScale_20mV_ch1;
-            syreriaStorage1.SetParameters(m_MystreamHead);
+            ljtStorage1.SetParameters(m_MystreamHead);
          }
 
         public void ThrowErrorDlg()
@@ -224,7 +224,7 @@ namespace WindowsApplication1
                 TimeKnob.Enabled = false;
                 Ch1VoltageKnob.Enabled = false;
                 KnoBVolCH2.Enabled = false;
-                syreriaStorage1.SetRecordFunctional(false);
+                ljtStorage1.SetRecordFunctional(false);
                 butAUTO.Enabled = false;
                 AcquisitonMode.Enabled = false;
                 groupBox5.Enabled = false;
@@ -260,7 +260,7 @@ namespace WindowsApplication1
                         globleVariables.g_DeviceOpenResult = 0;
                     }
                     FunctionVariablesInit();
-                    syreriaStorage1.SetParameters(m_MystreamHead);
+                    ljtStorage1.SetParameters(m_MystreamHead);
                 }
                 activeTimer.Enabled = true;
                 butAUTO.Enabled = true;
@@ -279,7 +279,7 @@ namespace WindowsApplication1
                     ReadThread.Start();
                 startbut.Image = WindowsApplication1.Properties.Resources.stopbar;
                 this.GraphView.LeftRightMVstate_stoped();
-                syreriaStorage1.SetRecordFunctional(true);
+                ljtStorage1.SetRecordFunctional(true);
 
                 GraphView.SetInformationState("Playing");
                 m_StrCurrentState = "Playing";

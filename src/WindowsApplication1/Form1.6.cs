@@ -5,7 +5,6 @@ using System.IO;
 using System.Drawing.Printing;
 using System.Management;
 using System.Threading;
-using ZENSANOR.Resource;
 using System.Timers;
 
 namespace WindowsApplication1

@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LinearGradientButtonLib;
 using myknobctrl;
-using latticeColorbutton;
-using DBufferedlistLib;
-using StreamStoragelib;
 using System.Threading;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
@@ -772,12 +769,12 @@ namespace WindowsApplication1
 
         private void contentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.ShellExecute(Application.StartupPath + "\\help.chm");
+            Process.Start(Application.StartupPath + "\\help.chm");
         }
 
         private void toolStripButtonHelp_Click(object sender, EventArgs e)
         {
-            Process.ShellExecute(Application.StartupPath + "\\help.chm");
+            Process.Start(Application.StartupPath + "\\help.chm");
         }
 
         private void defaultSetupToolStripMenuItem_Click(object sender, EventArgs e)

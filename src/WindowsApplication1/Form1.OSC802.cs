@@ -11,56 +11,6 @@ namespace WindowsApplication1
 {
     public partial class Form1 : Form
     {
-        private const int WM_NCPAINT = 0x0085;
-        private const int SM_CXFRAME = 32;
-
-        // Field
-
-        // knobs
-        public LJTKNOB1 Ch1VoltageKnob = new LJTKNOB1();
-        public LJTKNOB1 TimeKnob = new LJTKNOB1();
-
-        private StatusStrip statusStrip1;
-        private SplitContainer splitContainer1;
-
-        public ComboBox comboTimeBase;
-
-        public LJTKNOB1 KnoBVolCH2 = new LJTKNOB1();
-        private TabControl tabMain;
-        public LinearGradientButtonLib.UserControl1 GraphView;
-
-        private CheckBox checkBoxTrig;
-        private Button butTrigStart;
-
-        private Button butTrigNormal;
-
-        private Button butAUTO;
-        private RadioButton radioHighResAcMode;
-        private RadioButton radioAcqMod_PP;
-        private RadioButton radioAcqMod_Normal;
-        private CheckBox checkBoxAfterGlow;
-        private RadioButton radioButSineInterpo;
-        private RadioButton radioButLinearInterpo;
-        private adjustcontrol adjustcontrol1;
-        private RadioButton radioButHistrionicOFF;
-        private RadioButton radioButHistrionicON;
-        private CheckBox cBoxPhaseLock;
-        private RadioButton radioAcqMod_PP_adv;
-        private RadioButton radioAcqMod_Normal_adv;
-        private RadioButton radioHighResAcMode_adv;
-        private ComboBox comboBoxProbechA;
-        private ComboBox comboBoxProbechB;
-        private BulkReadThread BulkReadObject;
-        private decodeControl decodeControl1;
-
-        private System.Timers.Timer autoTimer;
-        private System.Timers.Timer NormalTrigTimer;
-
-        // My field
-
-        private uint NormalTrigIndexCnt;
-        private bool m_bNormalTrig;
-
         /// <summary>
         /// Runs one step of the automatic setup each time it is called. Nothing happens while
         /// g_DAQstate is -1. When no frequency has been measured, the first six calls only count
@@ -393,8 +343,6 @@ namespace WindowsApplication1
             PerformCfgIO();
         }
 
-        public double m_AutoResFre;
-
         /// <summary>
         /// Turning FFT on gives the lower pane half the splitter height. Turning it off pushes the
         /// splitter down to the status strip. In both cases adjustcontrol1 sits 0x85 (133) pixels
@@ -655,7 +603,6 @@ namespace WindowsApplication1
             }
         }
 
-        public bool m_bPhaseLock;
         private void cBoxPhaseLock_CheckedChanged(object sender, EventArgs e)
         {
             if (cBoxPhaseLock.Checked == true)
@@ -668,14 +615,6 @@ namespace WindowsApplication1
             }            
         }
 
-        public byte m_chACoupleFlg;
-        public byte m_chBCoupleFlg;
-
-        public int m_ch1ProbeX;
-        public int m_ch2ProbeX;
-
-        public float m_ch2_dProbeX;
-        public float m_ch2_cProbeX;
         private void Form1_Activated(object sender, EventArgs e)
         {
             this.Update();
@@ -836,25 +775,6 @@ namespace WindowsApplication1
             decodeControl1.setdecodePubParams();
         }
 
-        #region Public variables
-
-        /// <summary>
-        /// The largest amplitude from the latest measurement. The auto-setup copies it into
-        /// m_AutoResHicMax whenever it is larger.
-        /// </summary>
-        public double m_AutoResMax; // only using high resolution
-        public double m_AutoResHicMax; // only using high resolution
-
-        public int m_curAutoLev = 0; // 0 代表关产品，32 代表时间自动跳到 5 ms，128代表时间5ms，256代表单触发，512代表探棒，1024代表幅度小于等于1/2格
-
-        public uint m_VoltageAutoLev = 0;
-        public byte m_curAutoLevTime = 0;
-        public byte m_autoprocedure = 0; // 0~8 代表步骤             
-        public double m_VAutocofe = 0;
-
-        public static string m_language;
-
-        #endregion
 
         private void GraphView_MainRefreshEvent()
         {

@@ -49,7 +49,7 @@ namespace WindowsApplication1
 
         public PropertyGridDialog.PropertyGridSet propertySet;
         private Button startbut;
-        public syreriaStorage syreriaStorage1;
+        public syreriaStorage ljtStorage1;
         public LJTKNOB1 Ch1VoltageKnob;
         private Panel panelTraditional;
         public LJTKNOB1 TimeKnob;
