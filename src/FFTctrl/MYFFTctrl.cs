@@ -83,7 +83,7 @@ namespace FFTctrl
         {
             Graphics g = e.Graphics;
             g.Clear(m_BkColor);
-            Rectangle r = new Rectangle(4, 18, Math.Max(1, Width - 8), Math.Max(1, Height - 36));
+            Rectangle r = new Rectangle(4, 18, Math.Max(1, Width - 8), Math.Max(1, Height - 60));
             using (Font font = new Font("Arial", 8f))
             using (Pen grid = new Pen(Color.FromArgb(90, 110, 130)))
             {

@@ -297,7 +297,7 @@ namespace LinearGradientButtonLib
             {
                 ((ToolStripMenuItem)m_MenuMath.DropDownItems[i]).Checked = i == m_MathFlag;
             }
-            Invalidate();
+            Repaint();
         }
 
         private void SetColorMode(int mode)
@@ -317,27 +317,27 @@ namespace LinearGradientButtonLib
             m_XaxisStart = start;
             m_XaxisStep = step;
             m_StrXaxis = unit;
-            Invalidate();
+            Repaint();
         }
 
         public void SetAxisY0(float top, float step, string label, int n)
         {
             m_AxisY0Step = step;
             m_AxisY0Label = label;
-            Invalidate();
+            Repaint();
         }
 
         public void SetAxisY1(float top, float step, string label, int n)
         {
             m_AxisY1Step = step;
             m_AxisY1Label = label;
-            Invalidate();
+            Repaint();
         }
 
         public void SetAxisMath(float top, float step, string label, int ch)
         {
             m_AxisMathStep = step;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace LinearGradientButtonLib
             m_Zero0 = zeroA;
             m_Zero1 = zeroB;
             UpdateLayout();
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace LinearGradientButtonLib
             m_RangeA = rangeA;
             m_RangeB = rangeB;
             UpdateLayout();
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -393,25 +393,25 @@ namespace LinearGradientButtonLib
         public void SetInformationDevice(string s)
         {
             m_InfoDevice = s;
-            Invalidate();
+            Repaint();
         }
 
         public void SetInformationState(string s)
         {
             m_InfoState = s;
-            Invalidate();
+            Repaint();
         }
 
         public void SetInformationType(string s)
         {
             m_InfoType = s;
-            Invalidate();
+            Repaint();
         }
 
         public void SetInformationSampleRate(string s)
         {
             m_InfoSampleRate = s;
-            Invalidate();
+            Repaint();
         }
 
         public void GetStrings(string s)
@@ -422,20 +422,20 @@ namespace LinearGradientButtonLib
         public void MainFrameLoaded()
         {
             UpdateLayout();
-            Invalidate();
+            Repaint();
         }
 
         public void SetOscilloscopeRunningstatus(int status)
         {
             m_RunningStatus = status;
-            Invalidate();
+            Repaint();
         }
 
         public void setBkGraphColor(Color color)
         {
             m_BkColor = color;
             ClearAfterGlow();
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace LinearGradientButtonLib
             m_GridColor = black == 1 ? Color.FromArgb(90, 110, 130) : Color.FromArgb(170, 170, 170);
             m_TextColor = black == 1 ? Color.White : Color.Black;
             ClearAfterGlow();
-            Invalidate();
+            Repaint();
         }
         #endregion
 
@@ -455,7 +455,7 @@ namespace LinearGradientButtonLib
         public void SetChannelMask(byte mask)
         {
             m_channelMask = mask;
-            Invalidate();
+            Repaint();
         }
 
         public void SetCH1Blink(bool on)
@@ -484,7 +484,7 @@ namespace LinearGradientButtonLib
         {
             m_AfterGlow = on;
             ClearAfterGlow();
-            Invalidate();
+            Repaint();
         }
 
         public void SetEquivalentEnableOrNot(bool on)
@@ -498,7 +498,7 @@ namespace LinearGradientButtonLib
         public void SetMath(byte flag)
         {
             m_MathFlag = flag;
-            Invalidate();
+            Repaint();
         }
 
         public void SetadditemMathEnable(bool on)
@@ -510,7 +510,7 @@ namespace LinearGradientButtonLib
         {
             bDrawthumbhs = show != 0;
             UpdateLayout();
-            Invalidate();
+            Repaint();
         }
         #endregion
 
@@ -531,13 +531,13 @@ namespace LinearGradientButtonLib
         public void SetDrawTrigLevelOrNot(bool on)
         {
             m_DrawTrigLevel0 = on;
-            Invalidate();
+            Repaint();
         }
 
         public void SetDrawTrigLevel1rNot(bool on)
         {
             m_DrawTrigLevel1 = on;
-            Invalidate();
+            Repaint();
         }
 
         public void DrawTriggerLine()
@@ -903,7 +903,7 @@ namespace LinearGradientButtonLib
             {
                 m_OverlayTimer.Start();
             }
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1033,7 +1033,7 @@ namespace LinearGradientButtonLib
             if (!m_bMouseWheelTrigger)
             {
                 m_TrigOffset0 = GetTrigLevelByte0() + notch - m_Zero0;
-                Invalidate();
+                Repaint();
                 return;
             }
             IntPtr handle = (ModifierKeys & Keys.Control) != 0 ? m_TrackBarChA
@@ -1079,7 +1079,7 @@ namespace LinearGradientButtonLib
                 m_Cursor1 = m_Cursor2 = e.Location;
                 m_CursorOn = false;
             }
-            Invalidate();
+            Repaint();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -1110,7 +1110,7 @@ namespace LinearGradientButtonLib
                 default:
                     return;
             }
-            Invalidate();
+            Repaint();
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -1213,7 +1213,7 @@ namespace LinearGradientButtonLib
                 m_DeCoders.coder.Refresh();
             }
             RenderDecoders();
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1254,7 +1254,7 @@ namespace LinearGradientButtonLib
         public void setDrawBackgroundImageVisible(bool on)
         {
             m_BgVisible = on;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1267,7 +1267,7 @@ namespace LinearGradientButtonLib
             m_BgZoomX = m_BgZoomY = 1;
             m_BgAlpha = 255;
             m_BgGray = false;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1280,7 +1280,7 @@ namespace LinearGradientButtonLib
                 m_BgImage.Dispose();
             }
             m_BgImage = new Bitmap(image);
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1290,7 +1290,7 @@ namespace LinearGradientButtonLib
         {
             m_BgStep.Y = move == 2 ? 0 : m_BgStep.Y + (move == 0 ? -1 : 1);
             m_BgSlider.Y = move == 2 ? 0 : m_BgSlider.Y;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1300,7 +1300,7 @@ namespace LinearGradientButtonLib
         {
             m_BgStep.X = move == 2 ? 0 : m_BgStep.X + (move == 0 ? -1 : 1);
             m_BgSlider.X = move == 2 ? 0 : m_BgSlider.X;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1309,7 +1309,7 @@ namespace LinearGradientButtonLib
         public void SettrackBarUDpixel(int value, int max)
         {
             m_BgSlider.Y = max == 0 ? 0 : value * GraphRect.Height / max;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1318,7 +1318,7 @@ namespace LinearGradientButtonLib
         public void SettrackBarLRpixel(int value, int max)
         {
             m_BgSlider.X = max == 0 ? 0 : value * GraphRect.Width / max;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1327,13 +1327,13 @@ namespace LinearGradientButtonLib
         public void SetTransparency(byte alpha)
         {
             m_BgAlpha = alpha;
-            Invalidate();
+            Repaint();
         }
 
         public void SetbgImgToGray(bool gray)
         {
             m_BgGray = gray;
-            Invalidate();
+            Repaint();
         }
 
         public void SetdbiXZoom()
@@ -1354,7 +1354,7 @@ namespace LinearGradientButtonLib
         public void SetdbiXZoomss(float zoom)
         {
             m_BgZoomX = zoom;
-            Invalidate();
+            Repaint();
         }
 
         public void SetdbiYZoom()
@@ -1375,7 +1375,7 @@ namespace LinearGradientButtonLib
         public void SetdbiYZoomss(float zoom)
         {
             m_BgZoomY = zoom;
-            Invalidate();
+            Repaint();
         }
 
         /// <summary>
@@ -1546,6 +1546,21 @@ namespace LinearGradientButtonLib
             {
                 UpdateAfterGlow();
                 RenderDecoders();
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Invalidates on the UI thread: the timer handlers of the form call in from other threads.
+        /// </summary>
+        private void Repaint()
+        {
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(Invalidate));
+            }
+            else
+            {
                 Invalidate();
             }
         }

@@ -15,7 +15,7 @@ namespace WindowsApplication1
             InitializeComponent();
             labelModel.Text = Form1.m_model;
             labelVendor.Text = Form1.m_Vendor;
-            labelVersion.Text = "Version " + Application.ProductVersion + globleVariables.g_Version;
+            labelVersion.Text = "Version " + GetType().Assembly.GetName().Version + globleVariables.g_Version;
         }
     }
 }

@@ -208,18 +208,18 @@ namespace WindowsApplication1
 
         /// <summary>
         /// Spectrum of channel ch (0 A, 1 B) of the frame: m_numFFT4Dispaly samples, one every
-        /// 500 * dataNumPerPixar / m_numFFT4Dispaly samples (at least 1) so that they span the
-        /// shown part, windowed by m_WinFun or m_WinFun1. Fills the amplitudes (in codes) and angles
-        /// of the first half of the bins, the DC value (mean code less the zero code) and
-        /// dbFFTfreqTransParameter (kHz per bin), and returns the frequency of the largest bin in
-        /// kHz.
+        /// 500 * dataNumPerPixar / m_numFFT4Dispaly samples (at least 1, so that they span the
+        /// shown part) times the FFT division m_DVnum, windowed by m_WinFun or m_WinFun1. Fills the
+        /// amplitudes (in codes) and angles of the first half of the bins, the DC value (mean code
+        /// less the zero code) and dbFFTfreqTransParameter (kHz per bin), and returns the frequency
+        /// of the largest bin in kHz.
         /// </summary>
         public static unsafe double FreqCaculate(double[] amplitude, double[] angle, int ch, double dataNumPerPixar)
         {
             int n = (int)m_numFFT4Dispaly;
             int half = (int)(g_GlobSetting_struc.g_ReadDataCount / 2);
             byte* s = (byte*)g_pBuffer + ch * half;
-            int step = Math.Max(1, (int)(500 * dataNumPerPixar / n));
+            int step = Math.Max(1, (int)(500 * dataNumPerPixar / n)) * Math.Max(1, m_DVnum);
             int window = ch == 0 ? m_WinFun : m_WinFun1;
             double[] re = new double[n], im = new double[n];
             double sum = 0, gain = 0;

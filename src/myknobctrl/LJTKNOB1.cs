@@ -57,12 +57,49 @@ namespace myknobctrl
         public void setKnobSelect(uint position)
         {
             m_Select = position;
-            Invalidate();
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(Invalidate));
+            }
+            else
+            {
+                Invalidate();
+            }
         }
 
         public void GetStrings(string s)
         {
             m_Strings = s;
+        }
+
+        /// <summary>
+        /// AUTO turns the knobs from a timer thread; the repaint is done on the UI thread.
+        /// </summary>
+        public override void Refresh()
+        {
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(base.Refresh));
+            }
+            else
+            {
+                base.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// The form swaps the image from a timer thread; the repaint is done on the UI thread.
+        /// </summary>
+        protected override void OnBackgroundImageChanged(EventArgs e)
+        {
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(delegate { base.OnBackgroundImageChanged(e); }));
+            }
+            else
+            {
+                base.OnBackgroundImageChanged(e);
+            }
         }
 
         private void Turn(int position)

@@ -1,0 +1,293 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using LinearGradientButtonLib;
+using storefileCtrol;
+using Xunit;
+
+namespace WindowsApplication1.Tests
+{
+    /// <summary>
+    /// The jobs of the main window, done as a user does them, against the driver stand-in's inputs:
+    /// A a 1 kHz sine of 1 V, B a 1 kHz square of 1 V, unless a test sets another.
+    /// </summary>
+    public class UiJobTests : IClassFixture<ScopeFixture>
+    {
+        private readonly ScopeFixture s;
+
+        public UiJobTests(ScopeFixture fixture)
+        {
+            s = fixture;
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_A", null);
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_B", null);
+        }
+
+        /// <summary>
+        /// Running at 1 ms/div, both channels at 1 V/div, channel A on.
+        /// </summary>
+        private void Live(bool channelB = false)
+        {
+            s.SetRunning(true);
+            CheckBox trigger = s.Find<CheckBox>("checkBoxTrig");
+            s.Ui(() => trigger.Checked = false);
+            s.Turn("TimeKnob", 8, globleVariables.g_knobSelect);
+            s.Turn("Ch1VoltageKnob", 1, globleVariables.g_knobVolatageSelect);
+            if (((globleVariables.g_ChannelMask & 0x10) != 0) != channelB)
+            {
+                s.Click("picBoxCHBon");
+            }
+            if ((globleVariables.g_ChannelMask & 0x01) == 0)
+            {
+                s.Click("picBoxCHAon");
+            }
+            if (channelB)
+            {
+                s.Turn("KnoBVolCH2", 1, globleVariables.g_knobVolatageSelect2);
+            }
+            Thread(500);
+        }
+
+        private static void Thread(int ms)
+        {
+            System.Threading.Thread.Sleep(ms);
+        }
+
+        private static double Volts(string text)
+        {
+            return double.Parse(text.TrimEnd('V', 'A'), CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void StartShowsTheLiveSignalAndPauseHoldsIt()
+        {
+            Live();
+            Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 4) == "1.000kHz", 5000), s.Measure(0, 4));
+            // Within a few codes: the zero calibration of another test may have moved the zeros.
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 1)) - 1) < 0.1 && Math.Abs(Volts(s.Measure(0, 2)) + 1) < 0.1, 5000), s.Measure(0, 1) + " " + s.Measure(0, 2) + " knob " + globleVariables.g_knobVolatageSelect + " zero " + globleVariables.g_VbiasZero0 + " probe " + s.Form.m_ch1ProbeX);
+
+            s.SetRunning(false);
+            Assert.Equal(-1, globleVariables.g_DAQstate);
+            Assert.True(s.Ui(() => s.Form.GraphView.hScrollBarEpitome.Enabled));
+        }
+
+        [Fact]
+        public void VoltsKnobChangesTheRangeAndKeepsTheMeasuredVolts()
+        {
+            Live();
+            s.Turn("Ch1VoltageKnob", 2, 1);
+            Assert.Equal(5, globleVariables.g_scale);
+            // 0.5 V/div: 51 codes a division, 0.02 V a code.
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 1)) - 1.0) < 0.05, 5000), s.Measure(0, 1));
+        }
+
+        [Fact]
+        public void SingleTriggerCapturesAFrameThatStartsAtTheLevel()
+        {
+            Live();
+            CheckBox trigger = s.Find<CheckBox>("checkBoxTrig");
+            s.Ui(() => trigger.Checked = true);
+            s.Click("butTrigStart");
+            Button single = s.Find<Button>("butTrigStart");
+            Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => single.Text) == "Single", 5000), s.Ui(() => single.Text));
+            byte level = s.Ui(() => s.Form.GraphView.GetTrigLevelByte0());
+            byte first = Marshal.ReadByte(globleVariables.g_pBuffer);
+            Assert.InRange(first, level, level + 4);
+            s.Ui(() => trigger.Checked = false);
+        }
+
+        [Fact]
+        public void AutoSetsTheTimeBaseForTheSignal()
+        {
+            Live();
+            s.Turn("TimeKnob", 2, 8);
+            s.Click("butAUTO");
+            // 1 kHz: twice the period is 2 ms, the 1 ms/div gear.
+            Assert.True(ScopeFixture.WaitFor(() => s.Find<Button>("butAUTO").Enabled && globleVariables.g_knobSelect == 8, 15000),
+                "gear " + globleVariables.g_knobSelect);
+        }
+
+        [Fact]
+        public void ChannelBAndAcCoupling()
+        {
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_A", "sine,1000,1,1");
+            Live(true);
+            Assert.True(ScopeFixture.WaitFor(() => s.Measure(1, 4) == "1.000kHz", 5000), s.Measure(1, 4));
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 5)) - 1) < 0.05, 5000), s.Measure(0, 5));
+
+            s.Click("picBxACDC_CHA");
+            Assert.Equal(1, s.Form.m_chACoupleFlg);
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 5))) < 0.05, 5000), s.Measure(0, 5));
+            s.Click("picBxACDC_CHA");
+        }
+
+        [Fact]
+        public void RecordThenReplayTheFrames()
+        {
+            Live();
+            syreriaStorage storage = s.Ui(() => s.Form.ljtStorage1);
+            s.Ui(() => ((NumericUpDown)storage.Controls.Find("numericFrames", true)[0]).Value = 3);
+            s.Ui(() => ((Button)storage.Controls.Find("butRecord", true)[0]).PerformClick());
+            // The file name is shown when the frames are written.
+            Form notice = null;
+            Assert.True(ScopeFixture.WaitFor(() => (notice = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Notice"))) != null, 10000));
+            s.Ui(() => notice.Close());
+            string file = s.Ui(() => storage.GetFileFullName());
+            Assert.Equal(148 + 3 * 131072, new FileInfo(file).Length);
+
+            // An early stop rewrites the frame count at byte 34.
+            s.Form.StorageingStop(file, 2);
+            using (BinaryReader r = new BinaryReader(File.OpenRead(file)))
+            {
+                r.BaseStream.Seek(34, SeekOrigin.Begin);
+                Assert.Equal(2u, r.ReadUInt32());
+            }
+
+            s.SetRunning(false);
+            s.Ui(() => typeof(syreriaStorage).GetMethod("LoadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(storage, new object[] { file }));
+            Assert.Equal(2u, globleVariables.g_TotleFileReadNum);
+            s.Ui(() => s.Form.m_MyDbufferedListView.Items[0].SubItems[4].Text = "");
+            s.Ui(() => ((Button)storage.Controls.Find("butPlay", true)[0]).PerformClick());
+            Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 4) == "1.000kHz", 5000), s.Measure(0, 4));
+            s.Click("butStorageStop", false);
+            Form end = null;
+            Assert.True(ScopeFixture.WaitFor(() => (end = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == DstingsResText("StringNotice2")))) != null, 5000));
+            s.Ui(() => end.Close());
+            Assert.Equal(0, storage.GetState());
+            File.Delete(file);
+        }
+
+        private static string DstingsResText(string name)
+        {
+            return new System.Resources.ResourceManager("WindowsApplication1.DstingsRes", typeof(Form1).Assembly).GetString(name);
+        }
+
+        [Fact]
+        public void UartTrafficIsDecodedUnderTheTrace()
+        {
+            // The Decode tab's defaults: idle low, inverted bits, LSB first. 0x55 then 0x0F.
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_A", "bits,9600,3.3,0,0000" + "1" + "01010101" + "0" + "000000" + "1" + "00001111" + "0" + "0000000000");
+            Live();
+            decodeControl decode = s.Find<decodeControl>("decodeControl1");
+            s.Ui(() => ((ComboBox)decode.Controls.Find("comboBoxparityUart", true)[0]).SelectedIndex = 0);
+            s.Ui(() => ((RadioButton)decode.Controls.Find("radioButDecodeOn", true)[0]).Checked = true);
+            UserControl1 graph = s.Form.GraphView;
+            object coder = typeof(UserControl1).GetField("m_DeCoders", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(graph);
+            coder = coder.GetType().GetField("coder").GetValue(coder);
+            IList result = (IList)coder.GetType().GetField("result", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(coder);
+            Func<int[]> values = () => s.Ui(() => result.Cast<object>().Select(r => (int)r.GetType().GetField("d_data").GetValue(r)).ToArray());
+            Assert.True(ScopeFixture.WaitFor(() => values().Contains(0x55) && values().Contains(0x0F), 5000), string.Join(",", values()));
+            s.Ui(() => ((RadioButton)decode.Controls.Find("radioButDecodeOff", true)[0]).Checked = true);
+        }
+
+        [Fact]
+        public void FftPaneShowsTheSinePeak()
+        {
+            Live();
+            ToolStripItem fft = s.Ui(() => s.Form.GraphView.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "FFT"));
+            s.Ui(() => fft.PerformClick());
+            Assert.True(globleVariables.m_bDrawFFTorNot);
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(globleVariables.g_fFreq - 1.0) <= globleVariables.dbFFTfreqTransParameter, 5000),
+                globleVariables.g_fFreq.ToString());
+            s.Ui(() => fft.PerformClick());
+        }
+
+        [Fact]
+        public void DeviceLabelFollowsTheUsbDevices()
+        {
+            string list = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usbdevices.txt");
+            string devices = File.ReadAllText(list);
+            Label label = s.Find<Label>("DeviceLabel");
+            Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => label.Text).Contains("is available"), 5000), s.Ui(() => label.Text));
+            try
+            {
+                File.WriteAllText(list, "");
+                Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => label.Text).Contains("missing"), 5000));
+            }
+            finally
+            {
+                File.WriteAllText(list, devices);
+            }
+        }
+
+        [Fact]
+        public void UnpluggingTheDeviceStopsAndPluggingItInStarts()
+        {
+            Live();
+            s.SendDeviceChange(MyDLLimport.DBT_DEVICEREMOVECOMPLETE);
+            Assert.Equal(-1, globleVariables.g_DAQstate);
+            Assert.Equal(-1, globleVariables.g_DeviceOpenResult);
+            s.SendDeviceChange(MyDLLimport.DBT_DEVICEARRIVAL);
+            Assert.Equal(0, globleVariables.g_DAQstate);
+            Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 4) == "1.000kHz", 5000), s.Measure(0, 4));
+        }
+
+        [Fact]
+        public void SavedSetupLoadsBack()
+        {
+            Live();
+            string file = Path.GetTempFileName();
+            MethodInfo save = typeof(Form1).GetMethod("SaveConfig", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo read = typeof(Form1).GetMethod("ReadConfig", BindingFlags.Instance | BindingFlags.NonPublic);
+            s.Ui(() => save.Invoke(s.Form, new object[] { file }));
+            s.Turn("TimeKnob", 5, 8);
+            // As File > Load setup does after its dialog.
+            Assert.True(s.Ui(() => (bool)read.Invoke(s.Form, new object[] { file })));
+            s.Ui(() => typeof(Form1).GetMethod("PerformCfgUI", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s.Form, null));
+            s.Ui(() => typeof(Form1).GetMethod("PerformCfgIO", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s.Form, null));
+            Assert.Equal(8u, globleVariables.g_knobSelect);
+            Assert.Equal(12.5, globleVariables.g_GlobSetting_struc.g_dataNumPerPixar);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ZeroCalibrationTakesTheZeroOfEveryRange()
+        {
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_A", "sine,1000,0,0");
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_B", "sine,1000,0,0");
+            Live(true);
+            adjustcontrol adjust = s.Find<adjustcontrol>("adjustcontrol1");
+            s.Ui(() => adjust.zero020mv.Text = adjust.zero120mv.Text = "");
+            s.Click("butZero");
+            // The stand-in's zero codes of the 20 mV range are 125 (A) and 131 (B).
+            Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => adjust.zero020mv.Text) == "125" && s.Ui(() => adjust.zero120mv.Text) == "131", 10000),
+                s.Ui(() => adjust.zero020mv.Text));
+        }
+
+        [Fact]
+        public void DeepMeasureListsTheEdges()
+        {
+            Live();
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = true);
+            // Ten periods of 1 ms on screen: the edges follow each other by 1 ms.
+            Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => s.Form.m_DeepMeasureListView.Items[2].SubItems[2].Text).StartsWith("001.0"), 5000),
+                s.Ui(() => s.Form.m_DeepMeasureListView.Items[2].SubItems[2].Text));
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = false);
+        }
+
+        [Fact]
+        public void MagnifierWindowShowsItsMeasurement()
+        {
+            Live();
+            s.Ui(() => s.Find<CheckBox>("ckBoxmmsFreq").Checked = true);
+            FormMaxVal window = s.Ui(() => s.Form.forMeasureMagnifyingGlass[3]);
+            Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => window.Visible && window.labVal.Text == "1.000kHz"), 5000));
+            s.Ui(() => s.Find<CheckBox>("ckBoxmmsFreq").Checked = false);
+            Assert.False(s.Ui(() => window.Visible));
+        }
+
+        [Fact]
+        public void ProbeTimesTenScalesTheReadings()
+        {
+            Live();
+            ComboBox probe = s.Find<ComboBox>("comboBoxProbechA");
+            s.Ui(() => probe.SelectedIndex = 1);
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 1)) - 9.84) < 0.2, 5000), s.Measure(0, 1));
+            s.Ui(() => probe.SelectedIndex = 0);
+        }
+    }
+}
