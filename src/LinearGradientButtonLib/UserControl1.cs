@@ -78,9 +78,12 @@ namespace LinearGradientButtonLib
         /// Fine time scale in percent: 100 shows the preset time per division.
         /// </summary>
         public uint m_Timescale = 100;
-        public int Chan0Offset;
+        /// <summary>
+        /// Zero codes of channel A and B (SetZero sets them too) and their volts per code.
+        /// </summary>
+        public int Chan0Offset = 128;
         public double Chan0Rate;
-        public int Chan1Offset;
+        public int Chan1Offset = 128;
         public double Chann1Rate;
         public float m_ch0ZeroPosScale = 0.5f;
         public float m_ch1ZeroPosScale = 0.5f;
@@ -131,7 +134,6 @@ namespace LinearGradientButtonLib
         private float m_XaxisStart;
         private float m_AxisY0Step = 1, m_AxisY1Step = 1, m_AxisMathStep = 1;
         private string m_AxisY0Label = "chA:V", m_AxisY1Label = "chB:V";
-        private int m_Zero0 = 128, m_Zero1 = 128;
         private double m_RangeA = 1, m_RangeB = 1;
         private double m_MeasureX = 1, m_MeasureY = 2, m_MeasureY2 = 2;
         private string m_InfoDevice = "", m_InfoState = "", m_InfoType = "", m_InfoSampleRate = "";
@@ -345,8 +347,8 @@ namespace LinearGradientButtonLib
         /// </summary>
         public void SetZero(int zeroA, int zeroB)
         {
-            m_Zero0 = zeroA;
-            m_Zero1 = zeroB;
+            Chan0Offset = zeroA;
+            Chan1Offset = zeroB;
             UpdateLayout();
             Repaint();
         }
@@ -520,12 +522,12 @@ namespace LinearGradientButtonLib
         /// </summary>
         public byte GetTrigLevelByte0()
         {
-            return ClampCode(m_Zero0 + m_TrigOffset0);
+            return ClampCode(Chan0Offset + m_TrigOffset0);
         }
 
         public byte GetTrigLevelByte1()
         {
-            return ClampCode(m_Zero1 + m_TrigOffset1);
+            return ClampCode(Chan1Offset + m_TrigOffset1);
         }
 
         public void SetDrawTrigLevelOrNot(bool on)
@@ -1032,7 +1034,7 @@ namespace LinearGradientButtonLib
             int notch = e.Delta > 0 ? 1 : -1;
             if (!m_bMouseWheelTrigger)
             {
-                m_TrigOffset0 = GetTrigLevelByte0() + notch - m_Zero0;
+                m_TrigOffset0 = GetTrigLevelByte0() + notch - Chan0Offset;
                 Repaint();
                 return;
             }
@@ -1089,10 +1091,10 @@ namespace LinearGradientButtonLib
             switch (m_Drag)
             {
                 case DragKind.TrigLevel0:
-                    m_TrigOffset0 = YToCode(e.Y, 0) - m_Zero0;
+                    m_TrigOffset0 = YToCode(e.Y, 0) - Chan0Offset;
                     break;
                 case DragKind.TrigLevel1:
-                    m_TrigOffset1 = YToCode(e.Y, 1) - m_Zero1;
+                    m_TrigOffset1 = YToCode(e.Y, 1) - Chan1Offset;
                     break;
                 case DragKind.Zero0:
                     m_ch0ZeroPosScale = frac;
@@ -1502,13 +1504,13 @@ namespace LinearGradientButtonLib
 
         private float CodeToY(float code, int ch)
         {
-            return ZeroY(ch) - (code - (ch == 0 ? m_Zero0 : m_Zero1)) * PixelsPerCode(ch);
+            return ZeroY(ch) - (code - (ch == 0 ? Chan0Offset : Chan1Offset)) * PixelsPerCode(ch);
         }
 
         private int YToCode(float y, int ch)
         {
             float ppc = PixelsPerCode(ch);
-            return ppc <= 0 ? 0 : (int)Math.Round((ch == 0 ? m_Zero0 : m_Zero1) + (ZeroY(ch) - y) / ppc);
+            return ppc <= 0 ? 0 : (int)Math.Round((ch == 0 ? Chan0Offset : Chan1Offset) + (ZeroY(ch) - y) / ppc);
         }
 
         private static byte ClampCode(int code)
@@ -1765,7 +1767,7 @@ namespace LinearGradientButtonLib
         /// </summary>
         private float AxisValue(float code, int ch)
         {
-            float divisions = (code - (ch == 0 ? m_Zero0 : m_Zero1)) * PixelsPerCode(ch) / (GraphRect.Height / 10f);
+            float divisions = (code - (ch == 0 ? Chan0Offset : Chan1Offset)) * PixelsPerCode(ch) / (GraphRect.Height / 10f);
             return divisions * (ch == 0 ? m_AxisY0Step : m_AxisY1Step);
         }
 
