@@ -101,6 +101,19 @@ namespace WindowsApplication1.Tests
         }
 
         /// <summary>
+        /// Moves a track bar as the user drags it.
+        /// </summary>
+        public void Scroll(string name, int value)
+        {
+            TrackBar bar = Find<TrackBar>(name);
+            Ui(() =>
+            {
+                bar.Value = value;
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { EventArgs.Empty });
+            });
+        }
+
+        /// <summary>
         /// Turns a knob with the mouse wheel until it stands at position.
         /// </summary>
         public void Turn(string knob, uint position, uint from)

@@ -289,5 +289,189 @@ namespace WindowsApplication1.Tests
             Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 1)) - 9.84) < 0.2, 5000), s.Measure(0, 1));
             s.Ui(() => probe.SelectedIndex = 0);
         }
+
+        [Fact]
+        public void TimeKnobSetsTheRateAndTheAxis()
+        {
+            Live();
+            s.Turn("TimeKnob", 0, 8);
+            Assert.Equal(80000, globleVariables.m_CurrentFreq);
+            Assert.Equal(0, globleVariables.g_CtrlByte0 & 0x0F);
+            Assert.Equal(50f, s.Form.GraphView.m_XaxisStep);
+            Assert.Equal("ns", s.Form.GraphView.m_StrXaxis);
+            Assert.Equal(0.08, globleVariables.g_GlobSetting_struc.g_dataNumPerPixar);
+        }
+
+        [Fact]
+        public void TimeFineAdjustmentStretchesTheAxis()
+        {
+            Live();
+            s.Scroll("trackBar_FineAdjustmentTime", 150);
+            Assert.Equal(150u, s.Form.GraphView.m_Timescale);
+            Assert.Equal(1.5f, s.Form.GraphView.m_XaxisStep);
+            // 1.5 ms/div: one and a half periods a division, 1 ms from edge to edge.
+            Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 4) == "1.000kHz", 5000));
+            s.Click("butFineAdjustmentTime_r");
+            Assert.Equal(100u, s.Form.GraphView.m_Timescale);
+        }
+
+        [Fact]
+        public void CurrentProbeReadsInAmperes()
+        {
+            Live();
+            CheckBox current = s.Find<CheckBox>("checkBoxCurrentProbes");
+            s.Ui(() => current.Checked = true);
+            Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 1).EndsWith("A"), 5000), s.Measure(0, 1));
+            s.Ui(() => current.Checked = false);
+            Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 1).EndsWith("V"), 5000), s.Measure(0, 1));
+        }
+
+        [Fact]
+        public void DifferentialProbeScalesChannelB()
+        {
+            Live(true);
+            s.Ui(() => s.Find<ComboBox>("comboBoxDifferentialProbe").SelectedIndex = 1);
+            s.Ui(() => s.Find<CheckBox>("checkBoxDifferentialProbe").Checked = true);
+            // 10.5 for the lead spacing times 3.152.
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(1, 1)) / (10.5 * 3.152) - 1) < 0.1, 5000), s.Measure(1, 1));
+            s.Ui(() => s.Find<CheckBox>("checkBoxDifferentialProbe").Checked = false);
+        }
+
+        [Fact]
+        public void FallingEdgeTriggersOnTheWayDown()
+        {
+            Live();
+            CheckBox trigger = s.Find<CheckBox>("checkBoxTrig");
+            s.Ui(() => trigger.Checked = true);
+            s.Click("DnEdge");
+            s.Click("butTrigStart");
+            Assert.True(ScopeFixture.WaitFor(() => s.Find<Button>("butTrigStart").Text == "Single", 5000));
+            Thread(300);
+            byte level = s.Ui(() => s.Form.GraphView.GetTrigLevelByte0());
+            byte first = Marshal.ReadByte(globleVariables.g_pBuffer);
+            Assert.InRange(first, level - 4, level);
+            Assert.True(Marshal.ReadByte(globleVariables.g_pBuffer, 200) < first);
+            s.Click("ButUpEdge");
+            s.Ui(() => trigger.Checked = false);
+        }
+
+        [Fact]
+        public void NormalTriggerKeepsReArming()
+        {
+            Live();
+            CheckBox trigger = s.Find<CheckBox>("checkBoxTrig");
+            s.Ui(() => trigger.Checked = true);
+            s.Click("butTrigNormal");
+            Assert.Equal(DstingsResText("StringTriggerStop"), s.Find<Button>("butTrigNormal").Text);
+            uint frames = 0;
+            s.Form.GraphView.DrawDeepRefreshListValEvent += () => frames++;
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = true);
+            Assert.True(ScopeFixture.WaitFor(() => frames > 3, 5000));
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = false);
+            s.Ui(() => trigger.Checked = false);
+        }
+
+        [Fact]
+        public void AcquisitionModeRadiosFollowEachOther()
+        {
+            Live();
+            s.Ui(() => s.Find<RadioButton>("radioAcqMod_PP").Checked = true);
+            Assert.Equal(AcquisitionMode.P2PAcMode, globleVariables.g_AcquisionMode);
+            Assert.True(s.Find<RadioButton>("radioAcqMod_PP_adv").Checked);
+            s.Ui(() => s.Find<RadioButton>("radioAcqMod_Normal_adv").Checked = true);
+            Assert.Equal(AcquisitionMode.NormalAcMode, globleVariables.g_AcquisionMode);
+            Assert.True(s.Find<RadioButton>("radioAcqMod_Normal").Checked);
+        }
+
+        [Fact]
+        public void DisplayOptionsReachTheGraph()
+        {
+            Live();
+            s.Ui(() => s.Find<RadioButton>("radioButLinearInterpo").Checked = true);
+            Assert.True(s.Form.GraphView.m_LinearInterpolation);
+            s.Ui(() => s.Find<RadioButton>("radioButSineInterpo").Checked = true);
+            Assert.False(s.Form.GraphView.m_LinearInterpolation);
+            ToolStripMenuItem dots = s.Ui(() => (ToolStripMenuItem)s.Form.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == "Dots"));
+            s.Ui(() => dots.PerformClick());
+            Assert.False(s.Form.GraphView.m_VectorDot);
+            s.Ui(() => ((ToolStripMenuItem)dots.OwnerItem).DropDownItems[0].PerformClick());
+            Assert.True(s.Form.GraphView.m_VectorDot);
+        }
+
+        [Fact]
+        public void GraphMenuZoomsARange()
+        {
+            Live();
+            ToolStripMenuItem zoom = s.Ui(() => (ToolStripMenuItem)s.Form.GraphView.ContextMenuStrip.Items[0]);
+            s.Ui(() => zoom.DropDownItems[0].PerformClick());
+            Assert.True(globleVariables.bDrawZoomOrnot);
+            Assert.Equal(250u, globleVariables.g_ZoomedLength);
+            Assert.Equal(0.5f, s.Form.GraphView.getZoomedInfoStruct.m_XaxisStep);
+            s.Ui(() => zoom.DropDownItems[3].PerformClick());
+            Assert.Equal(1f, s.Form.GraphView.getZoomedInfoStruct.m_XaxisStep);
+        }
+
+        [Fact]
+        public void RefreshRateSliderSetsTheReadPause()
+        {
+            Live();
+            s.Scroll("trackBarWaveformrefreshrate", 100);
+            // The slider runs from 10 to 200 the other way round: 100 gives 110 ms, 9 frames a second.
+            Assert.Equal(110, globleVariables.g_Waveformrefreshrate);
+            Assert.Equal("9", s.Find<Label>("labelWrefreshrate").Text);
+            s.Scroll("trackBarWaveformrefreshrate", 190);
+        }
+
+        [Fact]
+        public void FactoryResetRestoresTheDefaults()
+        {
+            Live(true);
+            s.Click("butReset");
+            Assert.Equal(2u, globleVariables.g_knobSelect);
+            Assert.Equal(1, globleVariables.g_ChannelMask);
+            Assert.Equal(0u, globleVariables.g_knobVolatageSelect);
+        }
+
+        [Fact]
+        public void CompareImageIsDrawnBehindTheGrid()
+        {
+            axisRectbackgroundimageControl compare = s.Find<axisRectbackgroundimageControl>("axisRectbackgroundimageControl1");
+            s.Ui(() => ((RadioButton)compare.Controls.Find("rButON", true)[0]).Checked = true);
+            UserControl1 graph = s.Form.GraphView;
+            using (System.Drawing.Bitmap red = new System.Drawing.Bitmap(200, 200))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(red))
+                {
+                    g.Clear(System.Drawing.Color.Red);
+                }
+                // What Browse hands the graph after its file dialog.
+                s.Ui(() => graph.setDrawBackgroundImage(red));
+            }
+            System.Drawing.Color pixel = s.Ui(() =>
+            {
+                using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(graph.Width, graph.Height))
+                {
+                    graph.DrawToBitmap(shot, graph.ClientRectangle);
+                    return shot.GetPixel(graph.GraphRect.Left + graph.GraphRect.Width / 20, graph.GraphRect.Top + graph.GraphRect.Height / 20);
+                }
+            });
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), pixel.ToArgb());
+            s.Ui(() => ((RadioButton)compare.Controls.Find("rButOFF", true)[0]).Checked = true);
+        }
+
+        [Fact]
+        public void AboutAndSupportOpenTheirWindows()
+        {
+            ToolStripMenuItem about = s.Ui(() => s.Form.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == "About"));
+            s.Ui(() => about.PerformClick());
+            Form info = s.Ui(() => Application.OpenForms.Cast<Form>().First(f => f.Text == "Info"));
+            s.Ui(() => info.Close());
+            s.Click("picSupport", false);
+            Form support = null;
+            Assert.True(ScopeFixture.WaitFor(() => (support = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FormSupport))) != null, 5000));
+            s.Ui(() => support.Close());
+        }
     }
 }
