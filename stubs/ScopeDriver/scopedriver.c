@@ -52,6 +52,7 @@ static int g_freqKHz;
 static unsigned char g_mask = 0x01;
 static unsigned int g_readCount;
 static unsigned int g_trigSource;
+static unsigned int g_trigMode;
 static int g_readEnable = 1;
 static double g_openTime;
 
@@ -398,9 +399,9 @@ EXPORT void SetInfo(double dataNumPerPixar, int freqKHz, unsigned char mask, int
 
 EXPORT void SetTrigInfo(unsigned int source, unsigned int mode, unsigned char edge)
 {
-    (void)mode;
     (void)edge;
     g_trigSource = source;
+    g_trigMode = mode;
 }
 
 EXPORT void SetStableEnableOrNot(int enable)
@@ -462,6 +463,11 @@ EXPORT void AiReadBulkData(int count, unsigned int eventNum, int timeout, unsign
     if (g_regs[0xE7] == 1 && g_trigSource == 2)
     {
         t = find_trigger(&a, t, fs, zeroA, stepA, meanA);
+        /* Auto trigger (mode 0) shows an untriggered frame when no edge comes. */
+        if (t < 0 && g_trigMode == 0)
+        {
+            t = start - g_openTime;
+        }
     }
     pthread_mutex_lock(&g_lock);
     g_reset = 0;
@@ -536,6 +542,8 @@ EXPORT void BufferInit(void)
 EXPORT int DeviceOpen(void)
 {
     g_openTime = now();
+    /* Power-on trigger level: mid-scale, where the zero codes lie. */
+    g_regs[0x16] = SCALE_BYTE;
     return 0;
 }
 

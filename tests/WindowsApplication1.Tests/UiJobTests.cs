@@ -372,6 +372,21 @@ namespace WindowsApplication1.Tests
         }
 
         [Fact]
+        public void AutoTriggerKeepsShowingFramesWithoutAnEdge()
+        {
+            Live();
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_A", "sine,1000,0,0");
+            CheckBox trigger = s.Find<CheckBox>("checkBoxTrig");
+            s.Ui(() => trigger.Checked = true);
+            uint frames = 0;
+            s.Form.GraphView.DrawDeepRefreshListValEvent += () => frames++;
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = true);
+            Assert.True(ScopeFixture.WaitFor(() => frames > 3, 5000));
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = false);
+            s.Ui(() => trigger.Checked = false);
+        }
+
+        [Fact]
         public void AcquisitionModeRadiosFollowEachOther()
         {
             Live();
