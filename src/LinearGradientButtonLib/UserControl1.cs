@@ -160,7 +160,6 @@ namespace LinearGradientButtonLib
         private int m_FrameHalf;
         private double m_FrameStart;
         private double m_FrameSp = 1;
-        private int m_ShownPoints = PointNum;
 
         private uint m_ZoomStart, m_ZoomLength = PointNum;
         private int m_MenuX;
@@ -640,20 +639,38 @@ namespace LinearGradientButtonLib
         /// </summary>
         private static unsafe int FindRisingEdge(byte* s, int half, int shown)
         {
-            int limit = half - shown;
+            double mid, hys;
+            if (!EdgeLevels(s, 0, Math.Min(half, shown), out mid, out hys))
+            {
+                return 0;
+            }
+            return Math.Max(0, NextRisingEdge(s, 0, half - shown, mid, hys));
+        }
+
+        /// <summary>
+        /// The middle level of s[a..b) and a tenth of its swing as hysteresis; false when it swings
+        /// less than 4 codes.
+        /// </summary>
+        private static unsafe bool EdgeLevels(byte* s, int a, int b, out double mid, out double hys)
+        {
             int max = 0, min = 255;
-            for (int k = 0; k < Math.Min(half, shown); k++)
+            for (int k = a; k < b; k++)
             {
                 max = Math.Max(max, s[k]);
                 min = Math.Min(min, s[k]);
             }
-            if (max - min < 4)
-            {
-                return 0;
-            }
-            double mid = (max + min) / 2.0, hys = (max - min) / 10.0;
+            mid = (max + min) / 2.0;
+            hys = (max - min) / 10.0;
+            return max - min >= 4;
+        }
+
+        /// <summary>
+        /// First k in [from, to) where s rises to mid after falling to mid - hys, or -1.
+        /// </summary>
+        private static unsafe int NextRisingEdge(byte* s, int from, int to, double mid, double hys)
+        {
             bool low = false;
-            for (int k = 0; k < limit; k++)
+            for (int k = from; k < to; k++)
             {
                 if (s[k] <= mid - hys)
                 {
@@ -664,7 +681,7 @@ namespace LinearGradientButtonLib
                     return k;
                 }
             }
-            return 0;
+            return -1;
         }
 
         private unsafe bool FrameCrossesTrigger(bool falling)
@@ -712,7 +729,6 @@ namespace LinearGradientButtonLib
             double sp = SamplesPerPoint() * m_ZoomLength / PointNum;
             double start = m_FrameStart + (m_dataOffset + m_ZoomStart) * SamplesPerPoint();
             m_FrameSp = sp;
-            m_ShownPoints = PointNum;
             BuildChannel(buf, start, sp, m_LoA, m_HiA, (byte*)pGraphNativeMem);
             BuildChannel(buf + m_FrameHalf, start, sp, m_LoB, m_HiB, (byte*)pGraphNativeMem2);
             m_TrigIndex = 0;
@@ -827,30 +843,15 @@ namespace LinearGradientButtonLib
         private unsafe int FindEdges(byte* s, double start, double sp, float[] edges)
         {
             int a = (int)Math.Max(0, start), b = (int)Math.Min(m_FrameHalf, start + PointNum * sp);
-            int max = 0, min = 255, n = 0;
-            for (int k = a; k < b; k++)
-            {
-                max = Math.Max(max, s[k]);
-                min = Math.Min(min, s[k]);
-            }
-            if (max - min < 4)
+            double mid, hys;
+            if (!EdgeLevels(s, a, b, out mid, out hys))
             {
                 return 0;
             }
-            double mid = (max + min) / 2.0, hys = (max - min) / 10.0;
-            bool low = false;
-            int limit = Math.Min(edges.Length, m_DeepMeasureshowCnt);
-            for (int k = a; k < b && n < limit; k++)
+            int n = 0, limit = Math.Min(edges.Length, m_DeepMeasureshowCnt);
+            for (int k = NextRisingEdge(s, a, b, mid, hys); k >= 0 && n < limit; k = NextRisingEdge(s, k + 1, b, mid, hys))
             {
-                if (s[k] <= mid - hys)
-                {
-                    low = true;
-                }
-                else if (low && s[k] >= mid)
-                {
-                    low = false;
-                    edges[n++] = (float)((k - start) / sp * m_X_pixarLenth / PointNum);
-                }
+                edges[n++] = (float)((k - start) / sp * m_X_pixarLenth / PointNum);
             }
             return n;
         }
@@ -949,10 +950,7 @@ namespace LinearGradientButtonLib
         public void UpdateEpitome(double position)
         {
             m_dataOffset = (int)position;
-            if (m_dataOffset >= hScrollBarEpitome.Minimum && m_dataOffset <= hScrollBarEpitome.Maximum)
-            {
-                hScrollBarEpitome.Value = m_dataOffset;
-            }
+            ShowOffsetOnEpitome();
             Rebuild();
         }
 
@@ -985,6 +983,11 @@ namespace LinearGradientButtonLib
             }
             m_KeyRepeat++;
             ScrollLeftRightMove(m_dataOffset + direction * (1 + m_KeyRepeat / 5));
+            ShowOffsetOnEpitome();
+        }
+
+        private void ShowOffsetOnEpitome()
+        {
             if (m_dataOffset >= hScrollBarEpitome.Minimum && m_dataOffset <= hScrollBarEpitome.Maximum)
             {
                 hScrollBarEpitome.Value = m_dataOffset;
@@ -1538,33 +1541,33 @@ namespace LinearGradientButtonLib
             ClearAfterGlow();
         }
 
-        private void InvalidateAnyThread()
+        /// <summary>
+        /// Runs work on the UI thread: the read thread and the timer handlers of the form call in
+        /// from other threads.
+        /// </summary>
+        private void OnUiThread(MethodInvoker work)
         {
             if (InvokeRequired && IsHandleCreated)
             {
-                BeginInvoke(new MethodInvoker(delegate { UpdateAfterGlow(); RenderDecoders(); Invalidate(); }));
+                BeginInvoke(work);
             }
             else
             {
-                UpdateAfterGlow();
-                RenderDecoders();
-                Invalidate();
+                work();
             }
         }
 
         /// <summary>
-        /// Invalidates on the UI thread: the timer handlers of the form call in from other threads.
+        /// After a new frame: the afterglow and the decoded values follow it, then the view.
         /// </summary>
+        private void InvalidateAnyThread()
+        {
+            OnUiThread(delegate { UpdateAfterGlow(); RenderDecoders(); Invalidate(); });
+        }
+
         private void Repaint()
         {
-            if (InvokeRequired && IsHandleCreated)
-            {
-                BeginInvoke(new MethodInvoker(Invalidate));
-            }
-            else
-            {
-                Invalidate();
-            }
+            OnUiThread(Invalidate);
         }
 
         private void ClearAfterGlow()
@@ -1733,7 +1736,7 @@ namespace LinearGradientButtonLib
             {
                 PointF last = PointF.Empty;
                 bool hasLast = false;
-                for (int i = 0; i < m_ShownPoints; i++)
+                for (int i = 0; i < PointNum; i++)
                 {
                     if (float.IsNaN(lo[i]))
                     {
@@ -1781,7 +1784,7 @@ namespace LinearGradientButtonLib
             float zero = GraphRect.Top + m_MathZeroPosScale * GraphRect.Height;
             PointF last = PointF.Empty;
             bool hasLast = false;
-            for (int i = 0; i < m_ShownPoints; i++)
+            for (int i = 0; i < PointNum; i++)
             {
                 if (float.IsNaN(m_LoA[i]) || float.IsNaN(m_LoB[i]))
                 {

@@ -57,14 +57,7 @@ namespace myknobctrl
         public void setKnobSelect(uint position)
         {
             m_Select = position;
-            if (InvokeRequired && IsHandleCreated)
-            {
-                BeginInvoke(new MethodInvoker(Invalidate));
-            }
-            else
-            {
-                Invalidate();
-            }
+            OnUiThread(Invalidate);
         }
 
         public void GetStrings(string s)
@@ -73,33 +66,29 @@ namespace myknobctrl
         }
 
         /// <summary>
-        /// AUTO turns the knobs from a timer thread; the repaint is done on the UI thread.
+        /// AUTO turns the knobs and the form swaps their images from timer threads; the repaint is
+        /// done on the UI thread.
         /// </summary>
-        public override void Refresh()
+        private void OnUiThread(MethodInvoker work)
         {
             if (InvokeRequired && IsHandleCreated)
             {
-                BeginInvoke(new MethodInvoker(base.Refresh));
+                BeginInvoke(work);
             }
             else
             {
-                base.Refresh();
+                work();
             }
         }
 
-        /// <summary>
-        /// The form swaps the image from a timer thread; the repaint is done on the UI thread.
-        /// </summary>
+        public override void Refresh()
+        {
+            OnUiThread(base.Refresh);
+        }
+
         protected override void OnBackgroundImageChanged(EventArgs e)
         {
-            if (InvokeRequired && IsHandleCreated)
-            {
-                BeginInvoke(new MethodInvoker(delegate { base.OnBackgroundImageChanged(e); }));
-            }
-            else
-            {
-                base.OnBackgroundImageChanged(e);
-            }
+            OnUiThread(delegate { base.OnBackgroundImageChanged(e); });
         }
 
         private void Turn(int position)
