@@ -133,11 +133,7 @@ static double signal_value(const Signal *sig, double t)
 static double signal_mean(const Signal *sig)
 {
     int i, ones = 0;
-    if (sig->kind != BITS)
-    {
-        return sig->offset;
-    }
-    if (sig->nbits == 0)
+    if (sig->kind != BITS || sig->nbits == 0)
     {
         return sig->offset;
     }
@@ -148,26 +144,26 @@ static double signal_mean(const Signal *sig)
     return (ones * sig->amp + (sig->nbits - ones) * sig->offset) / sig->nbits;
 }
 
-/* Gain step of channel A: register 0x24 bit 3 selects steps 1-3, register 0x22 the step. */
-static int step_a(void)
+/* Gain step 1-3 (highRange) or 4-6 of a gain code. */
+static int gain_step(int highRange, int code)
 {
-    int code = g_regs[0x22] / 2;
-    if (g_regs[0x24] & 0x08)
+    if (highRange)
     {
         return code >= 2 ? 3 : code + 1;
     }
     return code <= 1 ? 4 : code + 3;
 }
 
+/* Gain step of channel A: register 0x24 bit 3 selects steps 1-3, register 0x22 the step. */
+static int step_a(void)
+{
+    return gain_step(g_regs[0x24] & 0x08, g_regs[0x22] / 2);
+}
+
 /* Gain step of channel B: register 0x23 selects steps 4-6, register 0x24 bits 1-2 the step. */
 static int step_b(void)
 {
-    int code = (g_regs[0x24] >> 1) & 0x03;
-    if (g_regs[0x23] == 0)
-    {
-        return code >= 2 ? 3 : code + 1;
-    }
-    return code <= 1 ? 4 : code + 3;
+    return gain_step(g_regs[0x23] == 0, (g_regs[0x24] >> 1) & 0x03);
 }
 
 /* The channel's code for volts v: zero + v * 255 / full scale, full scale being 10 divisions
