@@ -52,6 +52,30 @@ namespace WindowsApplication1.Tests
             Thread(500);
         }
 
+        /// <summary>
+        /// Whether more than three frames are drawn within 5 s; deep measure raises an event a frame.
+        /// </summary>
+        private bool FramesKeepComing()
+        {
+            uint frames = 0;
+            GraphNotifyHandler count = () => frames++;
+            s.Form.GraphView.DrawDeepRefreshListValEvent += count;
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = true);
+            bool coming = ScopeFixture.WaitFor(() => frames > 3, 5000);
+            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = false);
+            s.Form.GraphView.DrawDeepRefreshListValEvent -= count;
+            return coming;
+        }
+
+        /// <summary>
+        /// An item of a menu of the main menu strip.
+        /// </summary>
+        private ToolStripMenuItem MenuItem(string text)
+        {
+            return s.Ui(() => s.Form.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == text));
+        }
+
         private static void Thread(int ms)
         {
             System.Threading.Thread.Sleep(ms);
@@ -363,11 +387,7 @@ namespace WindowsApplication1.Tests
             s.Ui(() => trigger.Checked = true);
             s.Click("butTrigNormal");
             Assert.Equal(DstingsResText("StringTriggerStop"), s.Find<Button>("butTrigNormal").Text);
-            uint frames = 0;
-            s.Form.GraphView.DrawDeepRefreshListValEvent += () => frames++;
-            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = true);
-            Assert.True(ScopeFixture.WaitFor(() => frames > 3, 5000));
-            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = false);
+            Assert.True(FramesKeepComing());
             s.Ui(() => trigger.Checked = false);
         }
 
@@ -378,11 +398,7 @@ namespace WindowsApplication1.Tests
             Environment.SetEnvironmentVariable("SCOPE_INPUT_A", "sine,1000,0,0");
             CheckBox trigger = s.Find<CheckBox>("checkBoxTrig");
             s.Ui(() => trigger.Checked = true);
-            uint frames = 0;
-            s.Form.GraphView.DrawDeepRefreshListValEvent += () => frames++;
-            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = true);
-            Assert.True(ScopeFixture.WaitFor(() => frames > 3, 5000));
-            s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = false);
+            Assert.True(FramesKeepComing());
             s.Ui(() => trigger.Checked = false);
         }
 
@@ -406,8 +422,7 @@ namespace WindowsApplication1.Tests
             Assert.True(s.Form.GraphView.m_LinearInterpolation);
             s.Ui(() => s.Find<RadioButton>("radioButSineInterpo").Checked = true);
             Assert.False(s.Form.GraphView.m_LinearInterpolation);
-            ToolStripMenuItem dots = s.Ui(() => (ToolStripMenuItem)s.Form.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
-                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == "Dots"));
+            ToolStripMenuItem dots = MenuItem("Dots");
             s.Ui(() => dots.PerformClick());
             Assert.False(s.Form.GraphView.m_VectorDot);
             s.Ui(() => ((ToolStripMenuItem)dots.OwnerItem).DropDownItems[0].PerformClick());
@@ -478,8 +493,7 @@ namespace WindowsApplication1.Tests
         [Fact]
         public void AboutAndSupportOpenTheirWindows()
         {
-            ToolStripMenuItem about = s.Ui(() => s.Form.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
-                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == "About"));
+            ToolStripMenuItem about = MenuItem("About");
             s.Ui(() => about.PerformClick());
             Form info = s.Ui(() => Application.OpenForms.Cast<Form>().First(f => f.Text == "Info"));
             s.Ui(() => info.Close());
