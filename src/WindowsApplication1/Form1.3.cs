@@ -106,8 +106,8 @@ namespace WindowsApplication1
             GraphView.SetInformationType("Live");
             GraphView.SetInformationSampleRate("39K~80M");
 
-            // With no SynchronizingObject set, System.Timers.Timer raises Elapsed on a thread-pool
-            // thread, so handlers must not touch controls directly. Every timer starts disabled.
+            // Every handler touches controls, so SynchronizingObject raises Elapsed on the UI
+            // thread. Every timer starts disabled.
             tBlinkStoreIcon = new System.Timers.Timer(300);
             autoTimer = new System.Timers.Timer(300);
             LoadingTimer = new System.Timers.Timer(2500);
@@ -130,6 +130,11 @@ namespace WindowsApplication1
             activeTimer.Enabled = false;
             NormalTrigTimer.AutoReset = true;
             NormalTrigTimer.Enabled = false;
+            tBlinkStoreIcon.SynchronizingObject = this;
+            autoTimer.SynchronizingObject = this;
+            LoadingTimer.SynchronizingObject = this;
+            activeTimer.SynchronizingObject = this;
+            NormalTrigTimer.SynchronizingObject = this;
 
             globleVariables.g_pBuffer = MyDLLimport.GetBuffer4Wr(-1);//动态分配的数据缓冲区
             // Precomputes e^(-j·w·i) for i below FFTNv2; the negative sine gives the

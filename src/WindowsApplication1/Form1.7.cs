@@ -678,7 +678,7 @@ namespace WindowsApplication1
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            Close();
         }
 
         private void vectorsToolStripMenuItem_Click(object sender, EventArgs e)

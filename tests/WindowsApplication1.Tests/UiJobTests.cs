@@ -385,10 +385,18 @@ namespace WindowsApplication1.Tests
             Live();
             CheckBox trigger = s.Find<CheckBox>("checkBoxTrig");
             s.Ui(() => trigger.Checked = true);
+            Button normal = s.Find<Button>("butTrigNormal");
+            int blinks = 0, offUiThread = 0;
+            EventHandler blink = delegate { blinks++; offUiThread += normal.InvokeRequired ? 1 : 0; };
+            normal.BackColorChanged += blink;
             s.Click("butTrigNormal");
-            Assert.Equal(DstingsResText("StringTriggerStop"), s.Find<Button>("butTrigNormal").Text);
+            Assert.Equal(DstingsResText("StringTriggerStop"), normal.Text);
             Assert.True(FramesKeepComing());
             s.Ui(() => trigger.Checked = false);
+            normal.BackColorChanged -= blink;
+            // The blink timer's handler runs on the UI thread.
+            Assert.True(blinks > 1);
+            Assert.Equal(0, offUiThread);
         }
 
         [Fact]
