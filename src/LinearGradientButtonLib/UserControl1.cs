@@ -931,6 +931,7 @@ namespace LinearGradientButtonLib
         public void ScrollLeftRightMove(int offset)
         {
             m_dataOffset = Math.Max(0, Math.Min(MaxOffset(), offset));
+            ShowOffsetOnEpitome();
             Rebuild();
         }
 
@@ -961,7 +962,7 @@ namespace LinearGradientButtonLib
 
         public void myhScrollBarEpitome_Scroll()
         {
-            ScrollLeftRightMove(hScrollBarEpitome.Value);
+            ScrollLeftRightMove(hScrollBarEpitome.Value - 1);
         }
 
         public void LeftRightMVstate_started()
@@ -983,14 +984,17 @@ namespace LinearGradientButtonLib
             }
             m_KeyRepeat++;
             ScrollLeftRightMove(m_dataOffset + direction * (1 + m_KeyRepeat / 5));
-            ShowOffsetOnEpitome();
         }
 
+        /// <summary>
+        /// Moves the overview bar with the view: its Value is one above the offset, as
+        /// InitHScrollEpitome sets it.
+        /// </summary>
         private void ShowOffsetOnEpitome()
         {
-            if (m_dataOffset >= hScrollBarEpitome.Minimum && m_dataOffset <= hScrollBarEpitome.Maximum)
+            if (m_dataOffset + 1 >= hScrollBarEpitome.Minimum && m_dataOffset + 1 <= hScrollBarEpitome.Maximum)
             {
-                hScrollBarEpitome.Value = m_dataOffset;
+                hScrollBarEpitome.Value = m_dataOffset + 1;
             }
         }
 
@@ -1580,7 +1584,8 @@ namespace LinearGradientButtonLib
         }
 
         /// <summary>
-        /// Fades the persistence image and adds the current traces to it.
+        /// Fades the persistence image towards transparent, so the grid shows through it, and adds
+        /// the current traces to it.
         /// </summary>
         private void UpdateAfterGlow()
         {
@@ -1588,15 +1593,18 @@ namespace LinearGradientButtonLib
             {
                 return;
             }
-            if (m_AfterGlowBitmap == null)
-            {
-                m_AfterGlowBitmap = new Bitmap(Width, Height);
-            }
+            Bitmap old = m_AfterGlowBitmap;
+            m_AfterGlowBitmap = new Bitmap(Width, Height);
             using (Graphics g = Graphics.FromImage(m_AfterGlowBitmap))
-            using (SolidBrush fade = new SolidBrush(Color.FromArgb(40, m_BkColor)))
+            using (ImageAttributes fade = new ImageAttributes())
             {
-                g.Clip = new Region(GraphRect);
-                g.FillRectangle(fade, GraphRect);
+                g.SetClip(GraphRect);
+                if (old != null)
+                {
+                    fade.SetColorMatrix(new ColorMatrix { Matrix33 = 1 - 40 / 255f });
+                    g.DrawImage(old, GraphRect, GraphRect.X, GraphRect.Y, GraphRect.Width, GraphRect.Height, GraphicsUnit.Pixel, fade);
+                    old.Dispose();
+                }
                 DrawTraces(g);
             }
         }

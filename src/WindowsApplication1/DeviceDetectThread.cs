@@ -20,7 +20,8 @@ namespace WindowsApplication1
 
 		/// <summary>
 		/// A zero VendorID or ProductID, or an empty ClassGuid, matches any value. Returns true at
-		/// the first matching entity; otherwise the state is set to NO_DEV.
+		/// the first matching entity, and false at an entity with no ClassGuid (DRV_NEEDED);
+		/// otherwise the state is set to NO_DEV.
 		/// </summary>
 		private bool SearchDevice(UInt16 VendorID, UInt16 ProductID, Guid ClassGuid)
 		{
@@ -72,6 +73,7 @@ namespace WindowsApplication1
                                                                                        c.Invoke(c.setDevicelabeldelegate,"device needs driver! ");
                                                                                      }
                                                                                    c.m_DeviceEnumState = DevState.DRV_NEEDED;
+                                                                                   return false;
                                                                                 }
                                                                                 else 
                                                                                 {

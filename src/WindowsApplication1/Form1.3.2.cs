@@ -510,8 +510,7 @@ namespace WindowsApplication1
                 case 9:
                     break;
             }
-            // Before float rounding this equals g_scale / 10 times rangeValue.
-            GraphView.SetSelectMeasureY(globleVariables.g_scale * m_ch1ProbeX / 10.0 / ndMathBaseScale);
+            GraphView.SetSelectMeasureY(rangeValue);
             // The axis top is five divisions of the current scale. The reset path uses the same
             // ratio, for example 10 x probe with 2 x probe per division.
             GraphView.SetAxisY0((float)(5 * rangeValue), rangeValue, "chA:V", 1);
@@ -733,7 +732,7 @@ namespace WindowsApplication1
                 case 9:
                     break;
             }
-            GraphView.SetSelectMeasureY2(globleVariables.g_scale2 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX) / 10.0 / ndMathBaseScale);
+            GraphView.SetSelectMeasureY2(rangeValue);
             GraphView.SetAxisY1((float)(5 * rangeValue), rangeValue, "chB:V", 1);
             // Both channel handlers rewrite the math axis, channel A with 1 as the last argument
             // and channel B with 2, so the channel moved last sets it.

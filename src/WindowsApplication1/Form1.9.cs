@@ -42,7 +42,7 @@ namespace WindowsApplication1
                         GraphView.SetSelectMeasureY2(2 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX));
                         // The first argument is five divisions and the second one division, both
                         // scaled by the probe factor. The math axis gets the same pair.
-                        GraphView.SetAxisY1(10 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 2 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chA:V", 1);
+                        GraphView.SetAxisY1(10 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 2 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chB:V", 1);
                         GraphView.SetAxisMath(10 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 2 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "", 2);
                     }
                     break;
@@ -54,7 +54,7 @@ namespace WindowsApplication1
                     if(b)
                     {
                         GraphView.SetSelectMeasureY2(1 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX));
-                        GraphView.SetAxisY1(5 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 1 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chA:V", 1);
+                        GraphView.SetAxisY1(5 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 1 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chB:V", 1);
                         GraphView.SetAxisMath(5 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 1 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "", 2);
                     }
                     break;
@@ -64,7 +64,7 @@ namespace WindowsApplication1
                     if(b)
                     {
                         GraphView.SetSelectMeasureY2(0.5 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX));
-                        GraphView.SetAxisY1(2.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chA:V", 1);
+                        GraphView.SetAxisY1(2.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chB:V", 1);
                         GraphView.SetAxisMath(2.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "", 2);
                     }
                     break;
@@ -74,7 +74,7 @@ namespace WindowsApplication1
                     if (b)
                     {
                         GraphView.SetSelectMeasureY2(0.2 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX));
-                        GraphView.SetAxisY1(1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.2f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chA:V", 1);
+                        GraphView.SetAxisY1(1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.2f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chB:V", 1);
                         GraphView.SetAxisMath(1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.2f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "", 2);
                     }
                     break;
@@ -84,7 +84,7 @@ namespace WindowsApplication1
                     if(b)
                     {
                         GraphView.SetSelectMeasureY2(0.1 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX));
-                        GraphView.SetAxisY1(0.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chA:V", 1);
+                        GraphView.SetAxisY1(0.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chB:V", 1);
                         GraphView.SetAxisMath(0.5f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "", 2);
                     }
                     break;
@@ -94,7 +94,7 @@ namespace WindowsApplication1
                     if(b)
                     {
                         GraphView.SetSelectMeasureY2(0.05 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX));
-                        GraphView.SetAxisY1(0.25f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.05f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chA:V", 1);
+                        GraphView.SetAxisY1(0.25f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.05f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chB:V", 1);
                         GraphView.SetAxisMath(0.25f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.05f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "", 2);
                     }
                     break;
@@ -106,7 +106,7 @@ namespace WindowsApplication1
                     if(b)
                     {
                         GraphView.SetSelectMeasureY2(0.02 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX));
-                        GraphView.SetAxisY1(0.1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.02f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chA:V", 1);
+                        GraphView.SetAxisY1(0.1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.02f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "chB:V", 1);
                         GraphView.SetAxisMath(0.1f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), 0.02f * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX), "", 2);
                     }
                     break;

@@ -132,6 +132,12 @@ namespace myknobctrl
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            // A click takes the focus. Under Mono the lost-focus handler of the control that had it
+            // can move it on (the graph's does), so the knob then takes it once more.
+            if (!Focus())
+            {
+                Focus();
+            }
             double angle = Math.Atan2(e.Y - Center.Y, e.X - Center.X) * 180 / Math.PI;
             int nearest = -1;
             double best = 360;

@@ -323,7 +323,14 @@ namespace storefileCtrol
                     m_ReviewStream.Close();
                 }
                 m_ReviewStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
-                m_Loaded = ReadHeader(new BinaryReader(m_ReviewStream), out model);
+                try
+                {
+                    m_Loaded = ReadHeader(new BinaryReader(m_ReviewStream), out model);
+                }
+                catch (EndOfStreamException)
+                {
+                    model = null;
+                }
             }
             if (model != m_Model)
             {

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LinearGradientButtonLib;
+using myknobctrl;
 using storefileCtrol;
 using Xunit;
 
@@ -76,6 +77,28 @@ namespace WindowsApplication1.Tests
                 .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == text));
         }
 
+        private object GraphField(string name)
+        {
+            return typeof(UserControl1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s.Form.GraphView);
+        }
+
+        /// <summary>
+        /// A pixel of the graph as it draws itself, a twentieth of the plot below its top and the
+        /// part across of the plot right of its left edge.
+        /// </summary>
+        private System.Drawing.Color GraphPixel(float across)
+        {
+            UserControl1 graph = s.Form.GraphView;
+            return s.Ui(() =>
+            {
+                using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(graph.Width, graph.Height))
+                {
+                    graph.DrawToBitmap(shot, graph.ClientRectangle);
+                    return shot.GetPixel(graph.GraphRect.Left + (int)(graph.GraphRect.Width * across), graph.GraphRect.Top + graph.GraphRect.Height / 20);
+                }
+            });
+        }
+
         private static void Thread(int ms)
         {
             System.Threading.Thread.Sleep(ms);
@@ -96,7 +119,16 @@ namespace WindowsApplication1.Tests
 
             s.SetRunning(false);
             Assert.Equal(-1, globleVariables.g_DAQstate);
-            Assert.True(s.Ui(() => s.Form.GraphView.hScrollBarEpitome.Enabled));
+            UserControl1 graph = s.Form.GraphView;
+            Assert.True(s.Ui(() => graph.hScrollBarEpitome.Enabled));
+            // The overview bar moves with the view: after the pause, the arrow keys and Ctrl+P.
+            MethodInfo keyDown = typeof(Form1).GetMethod("Form1_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Keys key in new[] { Keys.None, Keys.Right, Keys.Right, Keys.Control | Keys.P })
+            {
+                s.Ui(() => keyDown.Invoke(s.Form, new object[] { s.Form, new KeyEventArgs(key) }));
+                Assert.Equal(graph.m_dataOffset + 1, s.Ui(() => graph.hScrollBarEpitome.Value));
+                Assert.Equal(key == Keys.Right, graph.m_dataOffset > 0);
+            }
         }
 
         [Fact]
@@ -107,6 +139,10 @@ namespace WindowsApplication1.Tests
             Assert.Equal(5, globleVariables.g_scale);
             // 0.5 V/div: 51 codes a division, 0.02 V a code.
             Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 1)) - 1.0) < 0.05, 5000), s.Measure(0, 1));
+            // The information strip shows the fine-adjusted volts per division of the axis.
+            s.Scroll("trackBar_FineAdjustmentchA", 30);
+            Assert.Equal((float)GraphField("m_AxisY0Step"), (double)GraphField("m_MeasureY"), 5);
+            s.Click("butFineAdjustmentchA_r");
         }
 
         [Fact]
@@ -231,6 +267,8 @@ namespace WindowsApplication1.Tests
             {
                 File.WriteAllText(list, "");
                 Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => label.Text).Contains("missing"), 5000));
+                File.WriteAllText(list, "USB\\VID_8312&PID_8312\\1,,OSC802 USB Oscilloscope");
+                Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => label.Text).Contains("needs driver"), 5000), s.Ui(() => label.Text));
             }
             finally
             {
@@ -319,6 +357,12 @@ namespace WindowsApplication1.Tests
         {
             Live();
             s.Turn("TimeKnob", 0, 8);
+            // A click on the knob (here on position 0) takes the focus, so the wheel turns it next.
+            LJTKNOB1 knob = s.Find<LJTKNOB1>("TimeKnob");
+            s.Ui(() => s.Form.GraphView.Focus());
+            s.Ui(() => typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(knob, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, knob.Height, 0) }));
+            Assert.True(s.Ui(() => knob.Focused));
             Assert.Equal(80000, globleVariables.m_CurrentFreq);
             Assert.Equal(0, globleVariables.g_CtrlByte0 & 0x0F);
             Assert.Equal(50f, s.Form.GraphView.m_XaxisStep);
@@ -358,6 +402,7 @@ namespace WindowsApplication1.Tests
             s.Ui(() => s.Find<CheckBox>("checkBoxDifferentialProbe").Checked = true);
             // 10.5 for the lead spacing times 3.152.
             Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(1, 1)) / (10.5 * 3.152) - 1) < 0.1, 5000), s.Measure(1, 1));
+            Assert.Equal("chB:V", GraphField("m_AxisY1Label"));
             s.Ui(() => s.Find<CheckBox>("checkBoxDifferentialProbe").Checked = false);
         }
 
@@ -435,6 +480,12 @@ namespace WindowsApplication1.Tests
             Assert.False(s.Form.GraphView.m_VectorDot);
             s.Ui(() => ((ToolStripMenuItem)dots.OwnerItem).DropDownItems[0].PerformClick());
             Assert.True(s.Form.GraphView.m_VectorDot);
+            // Afterglow keeps the grid visible: the left edge of the plot stays as it was.
+            System.Drawing.Color edge = GraphPixel(0);
+            s.Ui(() => s.Find<CheckBox>("checkBoxAfterGlow").Checked = true);
+            Thread(2000);
+            Assert.Equal(edge.ToArgb(), GraphPixel(0).ToArgb());
+            s.Ui(() => s.Find<CheckBox>("checkBoxAfterGlow").Checked = false);
         }
 
         [Fact]
@@ -486,15 +537,7 @@ namespace WindowsApplication1.Tests
                 // What Browse hands the graph after its file dialog.
                 s.Ui(() => graph.setDrawBackgroundImage(red));
             }
-            System.Drawing.Color pixel = s.Ui(() =>
-            {
-                using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(graph.Width, graph.Height))
-                {
-                    graph.DrawToBitmap(shot, graph.ClientRectangle);
-                    return shot.GetPixel(graph.GraphRect.Left + graph.GraphRect.Width / 20, graph.GraphRect.Top + graph.GraphRect.Height / 20);
-                }
-            });
-            Assert.Equal(System.Drawing.Color.Red.ToArgb(), pixel.ToArgb());
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), GraphPixel(0.05f).ToArgb());
             s.Ui(() => ((RadioButton)compare.Controls.Find("rButOFF", true)[0]).Checked = true);
         }
 
