@@ -298,7 +298,7 @@ namespace LinearGradientButtonLib
             {
                 ((ToolStripMenuItem)m_MenuMath.DropDownItems[i]).Checked = i == m_MathFlag;
             }
-            Repaint();
+            Invalidate();
         }
 
         private void SetColorMode(int mode)
@@ -318,27 +318,27 @@ namespace LinearGradientButtonLib
             m_XaxisStart = start;
             m_XaxisStep = step;
             m_StrXaxis = unit;
-            Repaint();
+            Invalidate();
         }
 
         public void SetAxisY0(float top, float step, string label, int n)
         {
             m_AxisY0Step = step;
             m_AxisY0Label = label;
-            Repaint();
+            Invalidate();
         }
 
         public void SetAxisY1(float top, float step, string label, int n)
         {
             m_AxisY1Step = step;
             m_AxisY1Label = label;
-            Repaint();
+            Invalidate();
         }
 
         public void SetAxisMath(float top, float step, string label, int ch)
         {
             m_AxisMathStep = step;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace LinearGradientButtonLib
             Chan0Offset = zeroA;
             Chan1Offset = zeroB;
             UpdateLayout();
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace LinearGradientButtonLib
             m_RangeA = rangeA;
             m_RangeB = rangeB;
             UpdateLayout();
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -394,25 +394,25 @@ namespace LinearGradientButtonLib
         public void SetInformationDevice(string s)
         {
             m_InfoDevice = s;
-            Repaint();
+            Invalidate();
         }
 
         public void SetInformationState(string s)
         {
             m_InfoState = s;
-            Repaint();
+            Invalidate();
         }
 
         public void SetInformationType(string s)
         {
             m_InfoType = s;
-            Repaint();
+            Invalidate();
         }
 
         public void SetInformationSampleRate(string s)
         {
             m_InfoSampleRate = s;
-            Repaint();
+            Invalidate();
         }
 
         public void GetStrings(string s)
@@ -423,20 +423,20 @@ namespace LinearGradientButtonLib
         public void MainFrameLoaded()
         {
             UpdateLayout();
-            Repaint();
+            Invalidate();
         }
 
         public void SetOscilloscopeRunningstatus(int status)
         {
             m_RunningStatus = status;
-            Repaint();
+            Invalidate();
         }
 
         public void setBkGraphColor(Color color)
         {
             m_BkColor = color;
             ClearAfterGlow();
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace LinearGradientButtonLib
             m_GridColor = black == 1 ? Color.FromArgb(90, 110, 130) : Color.FromArgb(170, 170, 170);
             m_TextColor = black == 1 ? Color.White : Color.Black;
             ClearAfterGlow();
-            Repaint();
+            Invalidate();
         }
         #endregion
 
@@ -456,19 +456,19 @@ namespace LinearGradientButtonLib
         public void SetChannelMask(byte mask)
         {
             m_channelMask = mask;
-            Repaint();
+            Invalidate();
         }
 
         public void SetCH1Blink(bool on)
         {
             m_Blink1 = on;
-            InvalidateAnyThread();
+            InvalidateFrame();
         }
 
         public void SetCH2Blink(bool on)
         {
             m_Blink2 = on;
-            InvalidateAnyThread();
+            InvalidateFrame();
         }
 
         /// <summary>
@@ -485,7 +485,7 @@ namespace LinearGradientButtonLib
         {
             m_AfterGlow = on;
             ClearAfterGlow();
-            Repaint();
+            Invalidate();
         }
 
         public void SetEquivalentEnableOrNot(bool on)
@@ -499,7 +499,7 @@ namespace LinearGradientButtonLib
         public void SetMath(byte flag)
         {
             m_MathFlag = flag;
-            Repaint();
+            Invalidate();
         }
 
         public void SetadditemMathEnable(bool on)
@@ -511,7 +511,7 @@ namespace LinearGradientButtonLib
         {
             bDrawthumbhs = show != 0;
             UpdateLayout();
-            Repaint();
+            Invalidate();
         }
         #endregion
 
@@ -532,18 +532,18 @@ namespace LinearGradientButtonLib
         public void SetDrawTrigLevelOrNot(bool on)
         {
             m_DrawTrigLevel0 = on;
-            Repaint();
+            Invalidate();
         }
 
         public void SetDrawTrigLevel1rNot(bool on)
         {
             m_DrawTrigLevel1 = on;
-            Repaint();
+            Invalidate();
         }
 
         public void DrawTriggerLine()
         {
-            InvalidateAnyThread();
+            InvalidateFrame();
         }
 
         public void TriggerTime(int n)
@@ -572,7 +572,7 @@ namespace LinearGradientButtonLib
                     triggered = 1;
                 }
             }
-            InvalidateAnyThread();
+            InvalidateFrame();
             return triggered;
         }
 
@@ -585,7 +585,7 @@ namespace LinearGradientButtonLib
             {
                 LoadFrame(false);
             }
-            InvalidateAnyThread();
+            InvalidateFrame();
         }
 
         private unsafe bool LoadFrame(bool phaseLock)
@@ -712,7 +712,7 @@ namespace LinearGradientButtonLib
                     BuildPoints();
                 }
             }
-            InvalidateAnyThread();
+            InvalidateFrame();
         }
 
         /// <summary>
@@ -906,7 +906,7 @@ namespace LinearGradientButtonLib
             {
                 m_OverlayTimer.Start();
             }
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1042,7 +1042,7 @@ namespace LinearGradientButtonLib
             if (!m_bMouseWheelTrigger)
             {
                 m_TrigOffset0 = GetTrigLevelByte0() + notch - Chan0Offset;
-                Repaint();
+                Invalidate();
                 return;
             }
             IntPtr handle = (ModifierKeys & Keys.Control) != 0 ? m_TrackBarChA
@@ -1088,7 +1088,7 @@ namespace LinearGradientButtonLib
                 m_Cursor1 = m_Cursor2 = e.Location;
                 m_CursorOn = false;
             }
-            Repaint();
+            Invalidate();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -1119,7 +1119,7 @@ namespace LinearGradientButtonLib
                 default:
                     return;
             }
-            Repaint();
+            Invalidate();
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -1222,7 +1222,7 @@ namespace LinearGradientButtonLib
                 m_DeCoders.coder.Refresh();
             }
             RenderDecoders();
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1263,7 +1263,7 @@ namespace LinearGradientButtonLib
         public void setDrawBackgroundImageVisible(bool on)
         {
             m_BgVisible = on;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1276,7 +1276,7 @@ namespace LinearGradientButtonLib
             m_BgZoomX = m_BgZoomY = 1;
             m_BgAlpha = 255;
             m_BgGray = false;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1289,7 +1289,7 @@ namespace LinearGradientButtonLib
                 m_BgImage.Dispose();
             }
             m_BgImage = new Bitmap(image);
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1299,7 +1299,7 @@ namespace LinearGradientButtonLib
         {
             m_BgStep.Y = move == 2 ? 0 : m_BgStep.Y + (move == 0 ? -1 : 1);
             m_BgSlider.Y = move == 2 ? 0 : m_BgSlider.Y;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1309,7 +1309,7 @@ namespace LinearGradientButtonLib
         {
             m_BgStep.X = move == 2 ? 0 : m_BgStep.X + (move == 0 ? -1 : 1);
             m_BgSlider.X = move == 2 ? 0 : m_BgSlider.X;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1318,7 +1318,7 @@ namespace LinearGradientButtonLib
         public void SettrackBarUDpixel(int value, int max)
         {
             m_BgSlider.Y = max == 0 ? 0 : value * GraphRect.Height / max;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1327,7 +1327,7 @@ namespace LinearGradientButtonLib
         public void SettrackBarLRpixel(int value, int max)
         {
             m_BgSlider.X = max == 0 ? 0 : value * GraphRect.Width / max;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1336,13 +1336,13 @@ namespace LinearGradientButtonLib
         public void SetTransparency(byte alpha)
         {
             m_BgAlpha = alpha;
-            Repaint();
+            Invalidate();
         }
 
         public void SetbgImgToGray(bool gray)
         {
             m_BgGray = gray;
-            Repaint();
+            Invalidate();
         }
 
         public void SetdbiXZoom()
@@ -1363,7 +1363,7 @@ namespace LinearGradientButtonLib
         public void SetdbiXZoomss(float zoom)
         {
             m_BgZoomX = zoom;
-            Repaint();
+            Invalidate();
         }
 
         public void SetdbiYZoom()
@@ -1384,7 +1384,7 @@ namespace LinearGradientButtonLib
         public void SetdbiYZoomss(float zoom)
         {
             m_BgZoomY = zoom;
-            Repaint();
+            Invalidate();
         }
 
         /// <summary>
@@ -1546,32 +1546,13 @@ namespace LinearGradientButtonLib
         }
 
         /// <summary>
-        /// Runs work on the UI thread: the read thread and the timer handlers of the form call in
-        /// from other threads.
-        /// </summary>
-        private void OnUiThread(MethodInvoker work)
-        {
-            if (InvokeRequired && IsHandleCreated)
-            {
-                BeginInvoke(work);
-            }
-            else
-            {
-                work();
-            }
-        }
-
-        /// <summary>
         /// After a new frame: the afterglow and the decoded values follow it, then the view.
         /// </summary>
-        private void InvalidateAnyThread()
+        private void InvalidateFrame()
         {
-            OnUiThread(delegate { UpdateAfterGlow(); RenderDecoders(); Invalidate(); });
-        }
-
-        private void Repaint()
-        {
-            OnUiThread(Invalidate);
+            UpdateAfterGlow();
+            RenderDecoders();
+            Invalidate();
         }
 
         private void ClearAfterGlow()

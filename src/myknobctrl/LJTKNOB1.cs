@@ -57,38 +57,12 @@ namespace myknobctrl
         public void setKnobSelect(uint position)
         {
             m_Select = position;
-            OnUiThread(Invalidate);
+            Invalidate();
         }
 
         public void GetStrings(string s)
         {
             m_Strings = s;
-        }
-
-        /// <summary>
-        /// AUTO turns the knobs and the form swaps their images from timer threads; the repaint is
-        /// done on the UI thread.
-        /// </summary>
-        private void OnUiThread(MethodInvoker work)
-        {
-            if (InvokeRequired && IsHandleCreated)
-            {
-                BeginInvoke(work);
-            }
-            else
-            {
-                work();
-            }
-        }
-
-        public override void Refresh()
-        {
-            OnUiThread(base.Refresh);
-        }
-
-        protected override void OnBackgroundImageChanged(EventArgs e)
-        {
-            OnUiThread(delegate { base.OnBackgroundImageChanged(e); });
         }
 
         private void Turn(int position)

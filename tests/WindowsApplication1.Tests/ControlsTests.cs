@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -91,25 +90,6 @@ namespace WindowsApplication1.Tests
                 Assert.Equal(0, storage.GetData(buffer, frames + 1));
                 storage.SetFileClose();
                 File.Delete(file);
-
-                // A file shorter than the header is refused like any other file that is not a
-                // recording.
-                File.WriteAllBytes(file, new byte[6]);
-                bool refused = false;
-                Timer dismiss = new Timer { Interval = 300, Enabled = true };
-                dismiss.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Open").ToArray())
-                    {
-                        refused = true;
-                        box.Close();
-                    }
-                };
-                typeof(syreriaStorage).GetMethod("LoadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(storage, new object[] { file });
-                dismiss.Dispose();
-                File.Delete(file);
-                Assert.True(refused);
-                Assert.Equal(0, storage.GetState());
             }
             finally
             {

@@ -208,7 +208,8 @@ namespace WindowsApplication1.Tests
             }
 
             s.SetRunning(false);
-            s.Ui(() => typeof(syreriaStorage).GetMethod("LoadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(storage, new object[] { file }));
+            MethodInfo load = typeof(syreriaStorage).GetMethod("LoadFile", BindingFlags.Instance | BindingFlags.NonPublic);
+            s.Ui(() => load.Invoke(storage, new object[] { file }));
             Assert.Equal(2u, globleVariables.g_TotleFileReadNum);
             s.Ui(() => s.Form.m_MyDbufferedListView.Items[0].SubItems[4].Text = "");
             s.Ui(() => ((Button)storage.Controls.Find("butPlay", true)[0]).PerformClick());
@@ -217,6 +218,26 @@ namespace WindowsApplication1.Tests
             Form end = null;
             Assert.True(ScopeFixture.WaitFor(() => (end = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == DstingsResText("StringNotice2")))) != null, 5000));
             s.Ui(() => end.Close());
+            Assert.Equal(0, storage.GetState());
+
+            // A file shorter than the header is refused like any other file that is not a recording.
+            File.WriteAllBytes(file, new byte[6]);
+            Exception thrown = null;
+            s.Form.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    load.Invoke(storage, new object[] { file });
+                }
+                catch (TargetInvocationException e)
+                {
+                    thrown = e.InnerException;
+                }
+            }));
+            Form refused = null;
+            Assert.True(ScopeFixture.WaitFor(() => (refused = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Open"))) != null || thrown != null, 5000));
+            Assert.Null(thrown);
+            s.Ui(() => refused.Close());
             Assert.Equal(0, storage.GetState());
             File.Delete(file);
         }
