@@ -71,9 +71,9 @@ namespace WindowsApplication1
                     }
                     // Re-read on each pass, so a changed read count applies to the next read.
                     readCount = (int)globleVariables.g_GlobSetting_struc.g_ReadDataCount;
-                    // Polls the status every 10 ms until it returns 0x21, holding the IO lock only
-                    // for each transfer. With knob 9 and time base index 6 or above, the wait is
-                    // skipped.
+                    // Polls the status every 10 ms until it returns 0x21 or a stop is requested,
+                    // holding the IO lock only for each transfer. With knob 9 and time base index 6
+                    // or above, the wait is skipped.
                     do
                     {
                         if ((globleVariables.g_knobSelect == 9) && (globleVariables.g_comboTimeBaseSelectedIndex >= 6))
@@ -85,7 +85,7 @@ namespace WindowsApplication1
                             status = MyDLLimport.USBCtrlTransSimple(0x50);
                         }
                         Thread.Sleep(10);
-                    } while (0x21 != status);
+                    } while ((0x21 != status) && !_shouldStop);
                     status = 0;
 
                     MyDLLimport.AiReadBulkData(readCount, globleVariables.g_EventNum, EventTimeout, globleVariables.g_pBuffer);
@@ -1396,9 +1396,8 @@ namespace WindowsApplication1
                 }
                 else if (0xF0 == bFlag)
                 {
-                    // With bFlag cleared, the check below is false and bFlagOld is stored as 0, so
-                    // the reset happens only once.
-                    bFlag = 0x00;
+                    // The check below passes the reset ranges to the graph view. 0xF0 is not kept
+                    // in bFlagOld, so the reset happens only once.
                     nfTempA = (globleVariables.g_RangeY) * globleVariables.g_CurrentScale_ch0;
                     nfTempB = (globleVariables.g_RangeY2) * globleVariables.g_CurrentScale_ch1;
                 }
@@ -1414,7 +1413,7 @@ namespace WindowsApplication1
                         globleVariables.g_knobVolatageSelect, globleVariables.g_knobVolatageSelect2);
                 }
             }
-            bFlagOld = bFlag;
+            bFlagOld = (byte)(bFlag & 0x0F);
         }
 
         /// <summary>

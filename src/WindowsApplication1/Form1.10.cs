@@ -101,6 +101,8 @@ namespace WindowsApplication1 {
             // The Y span is scaled by each channel's current scale so the axis reads in current
             // units.
             GraphView.SetRangeY(globleVariables.g_RangeY * globleVariables.g_CurrentScale_ch0, globleVariables.g_RangeY2 * globleVariables.g_CurrentScale_ch1);
+            // The zero is taken with no current flowing, so it already holds the probe's offset,
+            // and the offset constant of a calibration is cleared.
             globleVariables.g_CurrentConst = 0;
             GraphView.m_CurrentConst = 0;
 
@@ -153,9 +155,9 @@ namespace WindowsApplication1 {
             globleVariables.g_CurrentConst = l_Ax - globleVariables.g_CurrentRatio * l_Ay;
             this.GraphView.m_CurrentConst = globleVariables.g_CurrentConst;
 
-            // Only 0/0, when both points are identical, yields NaN, and then the ratio falls back
-            // to 1.
-            if (double.IsNaN(globleVariables.g_CurrentRatio)) {
+            // Two points with the same voltage give no finite ratio (0/0 or x/0), and then the
+            // ratio falls back to 1.
+            if (double.IsNaN(globleVariables.g_CurrentRatio) || double.IsInfinity(globleVariables.g_CurrentRatio)) {
                 globleVariables.g_CurrentRatio = 1;
                 this.GraphView.m_CurrentRatio = 1;
             }

@@ -656,12 +656,8 @@ namespace WindowsApplication1
             }
             butFineAdjustmentchA_r.Refresh();
             trackBar_FineAdjustmentchA.Refresh();
-            // With current probes the converted value is stored instead of volts.
+            // Volts are stored, as the scroll handler stores them; only the caption is converted.
             g_nFineAdjustmentchA_V = (ndMathBaseScale * m_ch1ProbeX);
-            if (globleVariables.m_IsCurrentProbes)
-            {
-                g_nFineAdjustmentchA_V = CurrentProbesFun((ndMathBaseScale * m_ch1ProbeX));
-            }
             GraphView.EnqueuesTimeMouseWheel(null);
         }
 

@@ -73,6 +73,7 @@ namespace WindowsApplication1
                 {
                     StreamReader sr = File.OpenText(dllpath);
                     string str0 = sr.ReadLine();
+                    sr.Close();
                     // An empty file keeps the defaults because ReadLine returns null. Otherwise at
                     // least three lines are expected: vendor, model, language. Fewer lines throw
                     // into the catch and leave the remaining fields unchanged.
@@ -156,14 +157,15 @@ namespace WindowsApplication1
 
         /// <summary>
         /// Disabling always applies to every control. Enabling brings back the knobs and AUTO only
-        /// while g_DAQstate is 0. The start button always follows b.
+        /// while g_DAQstate is 0, a voltage knob only while its channel is on. The start button
+        /// always follows b.
         /// </summary>
         public void SetButtonsEnable(bool b)
         {
             if ((b && (globleVariables.g_DAQstate == 0)) || !b)
             {
-                Ch1VoltageKnob.Enabled = b;
-                KnoBVolCH2.Enabled = b;
+                Ch1VoltageKnob.Enabled = b && (globleVariables.g_ChannelMask & 0x01) != 0;
+                KnoBVolCH2.Enabled = b && (globleVariables.g_ChannelMask & 0x10) != 0;
                 TimeKnob.Enabled = b;
                 butAUTO.Enabled = b;
             }
@@ -414,6 +416,7 @@ namespace WindowsApplication1
                 catch (Exception eR)
                 {
                     MessageBox.Show(eR.Message, "UIVariablesInit!");
+                    fs.Close();
                     return false;
                 }
 

@@ -582,10 +582,10 @@ namespace WindowsApplication1
             MyDLLimport.SetTrigInfo(globleVariables.g_TrigSourceChan, globleVariables.g_TrigMode, globleVariables.g_TrigEdgeFlag);
             GraphView.SetAxisX((float)0.0, (float)1.0, "us", 1);
             ljtStorage1.SetRecordFunctional(false);
-            // All three knobs are enabled here, after PerformCfgUI has set them from the channel
-            // mask.
-            Ch1VoltageKnob.Enabled = true;
-            KnoBVolCH2.Enabled = true;
+            // The knobs are enabled here after PerformCfgUI, a voltage knob only while its
+            // channel is on in the channel mask.
+            Ch1VoltageKnob.Enabled = (globleVariables.g_ChannelMask & 0x01) != 0;
+            KnoBVolCH2.Enabled = (globleVariables.g_ChannelMask & 0x10) != 0;
             TimeKnob.Enabled = true;
 
             // The FFT control covers the left panel of splitContainer2, leaving 20 px at the

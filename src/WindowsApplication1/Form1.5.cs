@@ -108,8 +108,8 @@ namespace WindowsApplication1
             // The offset already has 128 subtracted, so this box can show a negative number.
             adjustcontrol1.textBox4.Text=Convert.ToString(globleVariables.m_ZrroUniInt, 10);
 
-            // The byte cast truncates toward zero instead of rounding, so a product that lands
-            // just under a whole number shows one less.
+            // Each scale holds a calibration byte b as the float b * 2 / 255. For every b from 0
+            // to 255 this product gives b back exactly, so the truncating byte cast shows b.
             byte scale_ch0 = (byte)(globleVariables.g_VbiasScale_1V_ch0 * 255.0 / 2.0);
             byte scale_ch1 = (byte)(globleVariables.g_VbiasScale_1V_ch1 * 255.0 / 2.0);
             byte x1_scale_ch0 = (byte)(globleVariables.g_VbiasScale_200mV_ch0 * 255.0 / 2.0);
@@ -205,6 +205,7 @@ namespace WindowsApplication1
             // The main form is shown again only when the dialog returns OK.
             if (StartDialog.ShowDialog() == DialogResult.OK)
                 this.Show();
+            StartDialog.Dispose();
         }
         public void start_pause_DAQ()
         {
@@ -265,8 +266,9 @@ namespace WindowsApplication1
                 activeTimer.Enabled = true;
                 butAUTO.Enabled = true;
                 TimeKnob.Enabled = true;
-                Ch1VoltageKnob.Enabled = true;
-                KnoBVolCH2.Enabled = true;
+                // A voltage knob is enabled only while its channel is on.
+                Ch1VoltageKnob.Enabled = (globleVariables.g_ChannelMask & 0x01) != 0;
+                KnoBVolCH2.Enabled = (globleVariables.g_ChannelMask & 0x10) != 0;
                 AcquisitonMode.Enabled = true;
                 groupBox5.Enabled = true;
                 globleVariables.g_DAQstate = 0;

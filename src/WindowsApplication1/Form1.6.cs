@@ -734,8 +734,8 @@ namespace WindowsApplication1
         /// Overwrites four bytes at offset 34 of an existing file with cnt, little-endian as
         /// BinaryWriter writes a uint. The rest of the file is left as it was. FileMode.Open
         /// requires the file to exist. A file shorter than 34 bytes is extended with zero bytes up
-        /// to the written value. Any exception is caught, so a missing or locked file keeps its
-        /// header and the caller is not told.
+        /// to the written value. A missing or locked file keeps its header, and the error is shown
+        /// to the user.
         /// </summary>
         public void StorageingStop(string strPath, uint cnt)
         {
@@ -751,7 +751,7 @@ namespace WindowsApplication1
                     }
                 }
             }
-            catch (Exception ex) { ex.GetHashCode(); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "StorageingStop"); }
         }
 
         /// <summary>

@@ -298,9 +298,13 @@ namespace WindowsApplication1
 
         private void radioDEV_user_CheckedChanged(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws FormatException on empty or non-numeric text and
-            // OverflowException on text beyond int range. No range check is made on the result.
-            globleVariables.m_DVnum = Convert.ToInt32(textB_FFTDivision.Text);
+            // Only checking the option reads the text. Text that is not a whole number leaves the
+            // division as it was. No range check is made on the result.
+            int l_DVnum;
+            if (radioDEV_user.Checked && int.TryParse(textB_FFTDivision.Text, out l_DVnum))
+            {
+                globleVariables.m_DVnum = l_DVnum;
+            }
         }
 
         private void tabPageFFTAdv_Enter(object sender, EventArgs e)
@@ -558,7 +562,7 @@ namespace WindowsApplication1
                 string path = Application.StartupPath + System.IO.Path.DirectorySeparatorChar;
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.InitialDirectory = path;
-                saveFileDialog1.Filter = "Text Files(*.txt)|*.txt|All Files(*.*)|(*.*)";
+                saveFileDialog1.Filter = "Text Files(*.txt)|*.txt|All Files(*.*)|*.*";
 
                 // The default name is twelve digits of the current time, year down to seconds.
                 string ff = System.DateTime.Now.ToString("yyMMddHHmmss");
@@ -610,12 +614,11 @@ namespace WindowsApplication1
                                 outStr = "";
                                 
                                 // Columns 0, 1, 2, 4 and 5 are written and column 3 is skipped. An
-                                // empty cell becomes a tab plus the separator, which moves the
-                                // following fields one column right.
+                                // empty cell becomes a space, so every field keeps its column.
                                 tmpStr = m_DeepMeasureListView.Items[i].SubItems[0].Text.Trim();
                                 if (tmpStr.Equals(""))
                                 {
-                                    tmpStr = "\t";
+                                    tmpStr = " ";
                                 }
                                 outStr += tmpStr;
                                 outStr += "\t";
@@ -623,14 +626,14 @@ namespace WindowsApplication1
                                 tmpStr = m_DeepMeasureListView.Items[i].SubItems[1].Text.Trim();
                                 if (tmpStr.Equals(""))
                                 {
-                                    tmpStr = "\t";
+                                    tmpStr = " ";
                                 }
                                 outStr += tmpStr;
                                 outStr += "\t";
                                 tmpStr = m_DeepMeasureListView.Items[i].SubItems[2].Text.Trim();
                                 if (tmpStr.Equals(""))
                                 {
-                                    tmpStr = "\t";
+                                    tmpStr = " ";
                                 }
                                 outStr += tmpStr;
                                 outStr += "\t";
@@ -638,14 +641,14 @@ namespace WindowsApplication1
                                 tmpStr = m_DeepMeasureListView.Items[i].SubItems[4].Text.Trim();
                                 if (tmpStr.Equals(""))
                                 {
-                                    tmpStr = "\t";
+                                    tmpStr = " ";
                                 }
                                 outStr += tmpStr;
                                 outStr += "\t";
                                 tmpStr = m_DeepMeasureListView.Items[i].SubItems[5].Text.Trim();
                                 if (tmpStr.Equals(""))
                                 {
-                                    tmpStr = "\t";
+                                    tmpStr = " ";
                                 }
                                 outStr += tmpStr;
 

@@ -324,7 +324,7 @@ namespace WindowsApplication1
 
                     m_curAutoLev = 0;
                     m_AutoResFre = 0;
-                    m_curAutoLevTime = 0;
+                    m_curAutoLevTime = 7;
                     this.butAUTO.Enabled = true;
                     return;
                 }

@@ -31,11 +31,16 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Closing only hides the window. Cancelling keeps this instance alive for reuse, and the
-        /// main form is told through ForCheckBoxSta.
+        /// Closing by the user only hides the window. Cancelling keeps this instance alive for
+        /// reuse, and the main form is told through ForCheckBoxSta. Any other close, such as the
+        /// application's exit or Windows shutting down, goes ahead.
         /// </summary>
         private void FormMaxVal_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             this.Hide();
             e.Cancel = true;
 

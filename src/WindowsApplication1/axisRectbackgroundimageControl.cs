@@ -380,7 +380,7 @@ namespace WindowsApplication1
             // 
             trackBarYZoom.LargeChange = 1;
             trackBarYZoom.Location = new System.Drawing.Point(184, 58);
-            trackBarYZoom.Maximum = 100;
+            trackBarYZoom.Maximum = 101;
             trackBarYZoom.Minimum = 1;
             trackBarYZoom.Name = "trackBarYZoom";
             trackBarYZoom.Orientation = System.Windows.Forms.Orientation.Vertical;
@@ -638,6 +638,8 @@ namespace WindowsApplication1
                     }
                 }
             }
+            img.Dispose();
+            sfg.Dispose();
         }
         private void rButON_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -706,9 +708,9 @@ namespace WindowsApplication1
             }
             catch (Exception err) 
             {
-                // Every failure, including the dialog, is rethrown with "addBackgroundImage" as
-                // the message. Nothing is shown to the user here.
-                throw new Exception("addBackgroundImage",err);
+                // Every failure, including a file that is not a readable image, is shown to the
+                // user with "addBackgroundImage" as the caption.
+                MessageBox.Show(err.Message, "addBackgroundImage");
             }
         }
 
@@ -809,16 +811,16 @@ namespace WindowsApplication1
         private void butYreset_Click(object sender, System.EventArgs e)
         {
             c.GraphView.SetdbiYZoomTodef();
-            // For Y this gives 49, one step below the designer default of 50.
+            // This resets the slider to 50 for Y, as for X.
             trackBarYZoom.Value = (trackBarYZoom.Maximum - trackBarYZoom.Minimum) / 2;
 
         }
         private void trackBarXZoom_Scroll(object sender, System.EventArgs e)
         {
             int val = trackBarXZoom.Value;
-            // The middle is 50 for X ((101-1)/2) and 49 for Y ((100-1)/2). For X, 75 gives
-            // (25*2+100)/100 = 1.5, 101 gives 2.02 clamped to 2, and 25 gives 25/50 = 0.5. At the
-            // middle the label keeps its previous text.
+            // The middle is 50 ((101-1)/2) for X and Y. For X, 75 gives (25*2+100)/100 = 1.5, 101
+            // gives 2.02 clamped to 2, and 25 gives 25/50 = 0.5. At the middle the label keeps its
+            // previous text.
             int middleVal = (trackBarXZoom.Maximum - trackBarXZoom.Minimum) / 2;
             float Xzoom = 1f;
             if (middleVal == val)
@@ -848,8 +850,7 @@ namespace WindowsApplication1
         private void trackBarYZoom_Scroll(object sender, System.EventArgs e)
         {
             int val = trackBarYZoom.Value;
-            // (100-1)/2 = 49, so the designer default of 50 sits one step above the middle and
-            // maps to 1.02.
+            // (101-1)/2 = 50, so the designer default of 50 is the middle and maps to 1.
             int middleVal = (trackBarYZoom.Maximum - trackBarYZoom.Minimum) / 2;
             float Yzoom = 1f;
             if (middleVal == val)

@@ -109,6 +109,32 @@ namespace WindowsApplication1.Tests
             return double.Parse(text.TrimEnd('V', 'A'), CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// Answers the file dialog that a click opened, as a user types the name and presses its
+        /// button.
+        /// </summary>
+        private void AnswerFileDialog(string path)
+        {
+            Form dialog = null;
+            Func<Form, Label> nameLabel = f => f.Controls.OfType<Label>().FirstOrDefault(l => l.Text == "File name:");
+            Assert.True(ScopeFixture.WaitFor(() => (dialog = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => nameLabel(f) != null))) != null, 5000));
+            s.Ui(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.Top == nameLabel(dialog).Top).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// The message box with this caption, once it is shown.
+        /// </summary>
+        private Form MessageBoxForm(string caption)
+        {
+            Form box = null;
+            Assert.True(ScopeFixture.WaitFor(() => (box = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != s.Form && f.Text == caption))) != null, 5000), caption);
+            return box;
+        }
+
         [Fact]
         public void StartShowsTheLiveSignalAndPauseHoldsIt()
         {
@@ -274,6 +300,13 @@ namespace WindowsApplication1.Tests
             Assert.True(globleVariables.m_bDrawFFTorNot);
             Assert.True(ScopeFixture.WaitFor(() => Math.Abs(globleVariables.g_fFreq - 1.0) <= globleVariables.dbFFTfreqTransParameter, 5000),
                 globleVariables.g_fFreq.ToString());
+            // The user division with an empty box keeps the division it had.
+            TextBox division = s.Find<TextBox>("textB_FFTDivision");
+            s.Ui(() => division.Text = "");
+            s.Ui(() => s.Find<RadioButton>("radioDEV_user").Checked = true);
+            s.Ui(() => s.Find<RadioButton>("radioFFT_DV1").Checked = true);
+            Assert.Equal(1, globleVariables.m_DVnum);
+            s.Ui(() => division.Text = "1");
             s.Ui(() => fft.PerformClick());
         }
 
@@ -349,6 +382,15 @@ namespace WindowsApplication1.Tests
             // Ten periods of 1 ms on screen: the edges follow each other by 1 ms.
             Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => s.Form.m_DeepMeasureListView.Items[2].SubItems[2].Text).StartsWith("001.0"), 5000),
                 s.Ui(() => s.Form.m_DeepMeasureListView.Items[2].SubItems[2].Text));
+            // Exported with channel B off, its empty cells keep their columns.
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            s.Click("butDeepmeasureExport", false);
+            AnswerFileDialog(file);
+            Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => File.Exists(file)), 5000));
+            string[] rows = File.ReadAllLines(file).Skip(5).ToArray();
+            Assert.NotEmpty(rows);
+            Assert.All(rows, row => Assert.Equal(5, row.Split('\t').Length));
+            File.Delete(file);
             s.Ui(() => s.Find<CheckBox>("DeepmeasureOn").Checked = false);
         }
 
@@ -361,6 +403,10 @@ namespace WindowsApplication1.Tests
             Assert.True(ScopeFixture.WaitFor(() => s.Ui(() => window.Visible && window.labVal.Text == "1.000kHz"), 5000));
             s.Ui(() => s.Find<CheckBox>("ckBoxmmsFreq").Checked = false);
             Assert.False(s.Ui(() => window.Visible));
+            // Windows shutting down closes the window instead of hiding it.
+            FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            s.Ui(() => typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { shutdown }));
+            Assert.False(shutdown.Cancel);
         }
 
         [Fact]
@@ -411,6 +457,18 @@ namespace WindowsApplication1.Tests
             CheckBox current = s.Find<CheckBox>("checkBoxCurrentProbes");
             s.Ui(() => current.Checked = true);
             Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 1).EndsWith("A"), 5000), s.Measure(0, 1));
+            // Two calibration points at one voltage fall back to 1 A a volt.
+            s.Ui(() =>
+            {
+                s.Find<TextBox>("txtBoxCurrentProbesMinA").Text = "0";
+                s.Find<TextBox>("txtBoxCurrentProbesMinV").Text = "1";
+                s.Find<TextBox>("txtBoxCurrentProbesMaxA").Text = "10";
+                s.Find<TextBox>("txtBoxCurrentProbesMaxV").Text = "1";
+            });
+            s.Click("butCurrentProbesOK", false);
+            Form box = MessageBoxForm(Form1.m_model);
+            s.Ui(() => box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 1)) - 0.984) < 0.1, 5000), s.Measure(0, 1));
             s.Ui(() => current.Checked = false);
             Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 1).EndsWith("V"), 5000), s.Measure(0, 1));
         }
@@ -510,6 +568,22 @@ namespace WindowsApplication1.Tests
         }
 
         [Fact]
+        public void FrequencyCompensationFollowsTheSignal()
+        {
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_A", "sine,3000000,1,0");
+            Live();
+            s.Turn("TimeKnob", 0, 8);
+            s.Ui(() => s.Find<RadioButton>("radioButHistrionicON").Checked = true);
+            Func<double> offPlainRange = () => (double)GraphField("m_RangeA") - globleVariables.g_RangeY * globleVariables.g_CurrentScale_ch0;
+            // 3 MHz is above the 2 MHz threshold: the graph takes the compensated range.
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(offPlainRange()) > 0.001, 5000));
+            // Below the threshold again, the graph gets the plain range back.
+            Environment.SetEnvironmentVariable("SCOPE_INPUT_A", null);
+            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(offPlainRange()) < 1e-9, 5000), offPlainRange().ToString());
+            s.Ui(() => s.Find<RadioButton>("radioButHistrionicOFF").Checked = true);
+        }
+
+        [Fact]
         public void GraphMenuZoomsARange()
         {
             Live();
@@ -541,6 +615,10 @@ namespace WindowsApplication1.Tests
             Assert.Equal(2u, globleVariables.g_knobSelect);
             Assert.Equal(1, globleVariables.g_ChannelMask);
             Assert.Equal(0u, globleVariables.g_knobVolatageSelect);
+            // Channel B is off, so its knob stays off when acquisition starts again.
+            s.SetRunning(false);
+            s.SetRunning(true);
+            Assert.False(s.Ui(() => s.Find<LJTKNOB1>("KnoBVolCH2").Enabled));
         }
 
         [Fact]
@@ -559,6 +637,14 @@ namespace WindowsApplication1.Tests
                 s.Ui(() => graph.setDrawBackgroundImage(red));
             }
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), GraphPixel(0.05f).ToArgb());
+            // Browse to a file that is no image: the user is told, and the program goes on.
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
+            File.WriteAllText(file, "no image");
+            s.Click("butBrowse", false);
+            AnswerFileDialog(file);
+            Form box = MessageBoxForm("addBackgroundImage");
+            s.Ui(() => box.Close());
+            File.Delete(file);
             s.Ui(() => ((RadioButton)compare.Controls.Find("rButOFF", true)[0]).Checked = true);
         }
 
