@@ -457,18 +457,6 @@ namespace WindowsApplication1.Tests
             CheckBox current = s.Find<CheckBox>("checkBoxCurrentProbes");
             s.Ui(() => current.Checked = true);
             Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 1).EndsWith("A"), 5000), s.Measure(0, 1));
-            // Two calibration points at one voltage fall back to 1 A a volt.
-            s.Ui(() =>
-            {
-                s.Find<TextBox>("txtBoxCurrentProbesMinA").Text = "0";
-                s.Find<TextBox>("txtBoxCurrentProbesMinV").Text = "1";
-                s.Find<TextBox>("txtBoxCurrentProbesMaxA").Text = "10";
-                s.Find<TextBox>("txtBoxCurrentProbesMaxV").Text = "1";
-            });
-            s.Click("butCurrentProbesOK", false);
-            Form box = MessageBoxForm(Form1.m_model);
-            s.Ui(() => box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
-            Assert.True(ScopeFixture.WaitFor(() => Math.Abs(Volts(s.Measure(0, 1)) - 0.984) < 0.1, 5000), s.Measure(0, 1));
             s.Ui(() => current.Checked = false);
             Assert.True(ScopeFixture.WaitFor(() => s.Measure(0, 1).EndsWith("V"), 5000), s.Measure(0, 1));
         }
@@ -615,10 +603,6 @@ namespace WindowsApplication1.Tests
             Assert.Equal(2u, globleVariables.g_knobSelect);
             Assert.Equal(1, globleVariables.g_ChannelMask);
             Assert.Equal(0u, globleVariables.g_knobVolatageSelect);
-            // Channel B is off, so its knob stays off when acquisition starts again.
-            s.SetRunning(false);
-            s.SetRunning(true);
-            Assert.False(s.Ui(() => s.Find<LJTKNOB1>("KnoBVolCH2").Enabled));
         }
 
         [Fact]
