@@ -241,8 +241,9 @@ namespace LinearGradientButtonLib
                         break;
                     }
                 }
-                // No sample reached the midpoint from either end, so there is no signal to decode.
-                if (_end <= 0 || _begin >= 499)
+                // No sample reached the midpoint from either end, or only one did, so there is no
+                // signal to decode.
+                if (_end <= 0 || _begin >= 499 || _begin == _end)
                 {
                     return;
                 }
@@ -377,7 +378,7 @@ namespace LinearGradientButtonLib
                         break;
                     }
                 }
-                if (_end <= 0 || _begin >= 499)
+                if (_end <= 0 || _begin >= 499 || _begin == _end)
                 {
                     return;
                 }
@@ -441,7 +442,7 @@ namespace LinearGradientButtonLib
                         break;
                     }
                 }
-                if (_end <= 0 || _begin >= 499)
+                if (_end <= 0 || _begin >= 499 || _begin == _end)
                 {
                     return;
                 }
@@ -588,9 +589,9 @@ namespace LinearGradientButtonLib
                 if (!Isdata) { return; }
             }
             // Per-Draw reset. Whichever Solve call runs Processing first sets Isbitwid and
-            // nbitwidth. Every later Solve call in this Draw reuses that run list and bit width
-            // and does not encode its own buffer. So the first buffer handed to a decoder decides
-            // the runs for data and remote frames alike.
+            // nbitwidth. A later Solve call in this Draw reuses that run list and bit width and
+            // does not encode its own buffer, unless a two-buffer Solve clears Isbitwid to try its
+            // other buffer. Data frames found here fix the runs for the remote frames.
             Isbitwid = false;
             nbitwidth = -1;
             bool bl = false;
@@ -2335,9 +2336,9 @@ namespace LinearGradientButtonLib
                                                 temp.std_dlc_end = temp.std_dlc_start + (value_4 + value_3) * nbitwidth;
                                             }
                                             value++;
-                                            // The data length is DLC × 8 bits with no upper clamp:
-                                            // DLC 8 gives 64 bits and DLC 15 gives 120.
-                                            value_2 = temp.std_dlc_val * 8;
+                                            // The data length is DLC × 8 bits, and DLC 9 to 15 mean
+                                            // 8 bytes as in classical CAN: DLC 8 to 15 give 64 bits.
+                                            value_2 = Math.Min(temp.std_dlc_val, 8) * 8;
                                             temp_1 = 0;
                                             temp_2 = 0;
                                             value_4 = 0;
@@ -2811,7 +2812,7 @@ namespace LinearGradientButtonLib
                                                     temp.ext_dlc_end = temp.ext_dlc_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = temp.ext_dlc_val * 8;
+                                                value_2 = Math.Min(temp.ext_dlc_val, 8) * 8;
                                                 _4_temp = _0_temp = 0;
                                                 _4_temp_2 = 0;
                                                 _4_temp_1 = 0;
@@ -2936,14 +2937,16 @@ namespace LinearGradientButtonLib
                                                 {
                                                     temp.ackBorder_end = temp.ackBorder_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
                                                 }
-                                                // Here the frame is accepted as soon as the ACK
-                                                // delimiter reads 1. Unlike the standard path above,
-                                                // there is no test on how many recessive bits follow
-                                                // it.
+                                                // As in the standard path above, the frame is
+                                                // accepted only if at least seven recessive bits
+                                                // follow from the ACK delimiter on.
                                                 temp.eof_start = temp.ackBorder_end;
-                                                bsolve_can1 = true;
-                                                if (!bdecode) { bdecode = true; }
-                                                bbreakstop_ = true;
+                                                if (tsdatacompress[tempcnt].BitWidth - temp_val_1 >= 7)
+                                                {
+                                                    bsolve_can1 = true;
+                                                    if (!bdecode) { bdecode = true; }
+                                                    bbreakstop_ = true;
+                                                }
                                             }
                                             break;
                                     }
@@ -3146,7 +3149,7 @@ namespace LinearGradientButtonLib
                                         }
                                         else
                                         {
-                                            temp.std_rtr_val = 0;
+                                            temp.std_rtr_val = 1;
                                             value_4++;
                                             if (1 == item.BitWidth)
                                             {
@@ -3552,7 +3555,7 @@ namespace LinearGradientButtonLib
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_rtr_val = 0;
+                                                    temp.ext_rtr_val = 1;
                                                     _4_temp_2++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
@@ -3726,8 +3729,7 @@ namespace LinearGradientButtonLib
                                                     temp.eof_start = temp.ackBorder_end;
                                                     // Extended remote frames also need at least seven
                                                     // recessive bits from the ACK delimiter on, like the
-                                                    // standard paths. Only the extended data-frame path
-                                                    // in Solve_s_1 omits this test.
+                                                    // other paths.
                                                     if (tsdatacompress[tempcnt].BitWidth - temp_val_1 >= 7)
                                                     {
                                                         bsolve_can1 = true;
@@ -3844,15 +3846,22 @@ namespace LinearGradientButtonLib
         float nfTriggerB;
         float nfTrigrMin;
         /// <summary>
-        /// Tries buff1 first and buff1__ only if nothing was decoded. If Processing ran during the
-        /// first call, the second call decodes that same run list rather than buff1__.
+        /// Tries buff1 first and buff1__ only if nothing was decoded, each from its own run list.
+        /// When neither yields a frame, buff1's run list is restored for the bit digits and the
+        /// remote-frame decoder.
         /// </summary>
         private bool Solve_s_1(byte[] buff1, byte[] buff1__)
         {
             bool b = Solve_s_1(buff1);
             if (!b)
             {
+                Isbitwid = false;
                 b = Solve_s_1(buff1__);
+            }
+            if (!b)
+            {
+                Isbitwid = false;
+                Solve_s_1(buff1);
             }
             return b;
         }
@@ -3877,27 +3886,43 @@ namespace LinearGradientButtonLib
         }
         /// <summary>
         /// Pairs buff1 with buff2__ first, then buff1__ with buff2. From Draw this means channel A
-        /// read high-dominant with channel B read low-dominant, then the reverse.
+        /// read high-dominant with channel B read low-dominant, then the reverse. As in the
+        /// two-buffer Solve_s_1, each pair has its own run list, and the first pair's is restored
+        /// when neither yields a frame.
         /// </summary>
         private bool Solve_d_1(byte[] buff1, byte[] buff1__, byte[] buff2, byte[] buff2__)
         {
             bool b = Solve_d_1(buff1, buff2__);
             if (!b)
             {
+                Isbitwid = false;
                 b = Solve_d_1(buff1__, buff2);
+            }
+            if (!b)
+            {
+                Isbitwid = false;
+                Solve_d_1(buff1, buff2__);
             }
             return b;
         }
         /// <summary>
         /// Remote-frame counterpart of the two-buffer Solve_s_1; the second buffer is tried only
-        /// when the first yields nothing.
+        /// when the first yields nothing. Data frames found in this Draw fix the run list; without
+        /// them each buffer is decoded from its own runs, and buff1's are restored at the end.
         /// </summary>
         private bool Solve_s_2(byte[] buff1, byte[] buff1__)
         {
+            if (0 == result_1.Count) { Isbitwid = false; }
             bool b = Solve_s_2(buff1);
             if (!b)
             {
+                if (0 == result_1.Count) { Isbitwid = false; }
                 b = Solve_s_2(buff1__);
+            }
+            if (!b && 0 == result_1.Count)
+            {
+                Isbitwid = false;
+                Solve_s_2(buff1);
             }
             return b;
         }
@@ -3919,14 +3944,22 @@ namespace LinearGradientButtonLib
             return b;
         }
         /// <summary>
-        /// Same pairing order as the four-buffer Solve_d_1.
+        /// Same pairing order as the four-buffer Solve_d_1, and the same run lists as the
+        /// two-buffer Solve_s_2.
         /// </summary>
         private bool Solve_d_2(byte[] buff1, byte[] buff1__, byte[] buff2, byte[] buff2__)
         {
+            if (0 == result_1.Count) { Isbitwid = false; }
             bool b = Solve_d_2(buff1, buff2__);
             if (!b)
             {
+                if (0 == result_1.Count) { Isbitwid = false; }
                 b = Solve_d_2(buff1__, buff2);
+            }
+            if (!b && 0 == result_1.Count)
+            {
+                Isbitwid = false;
+                Solve_d_2(buff1, buff2__);
             }
             return b;
         }

@@ -454,6 +454,7 @@ namespace LinearGradientButtonLib
                 m_path_old = TriRectDat(p1, h, w);
                 g.FillPath(m_Sbrush_coderAd, m_path_old);
                 g.DrawPath(m_penwhite, m_path_old);
+                m_path_old.Dispose();
 
                 // The start of this frame's box and the end of its stop box anchor the lines drawn
                 // between consecutive frames below.
@@ -468,6 +469,7 @@ namespace LinearGradientButtonLib
                 m_path = TriRectDat(p1, h, w);
                 g.FillPath(m_Sbrush_coderAd, m_path);
                 g.DrawPath(m_penwhite, m_path);
+                m_path.Dispose();
                 sw_temp = g.MeasureString(Str, m_graph.AxislFont).Width;
                 sw = w / 2 - sw_temp / 2;
                 p1.X = x + sw;
@@ -482,6 +484,7 @@ namespace LinearGradientButtonLib
                     m_path2 = TriRectDat(p1, h, w);
                     g.FillPath(m_Sbrush_coderAd, m_path2);
                     g.DrawPath(m_penwhite, m_path2);
+                    m_path2.Dispose();
                 }
                 x = temp_X + result[ri].stop_start * X_pixarLenth;
                 w = temp_X + result[ri].stop_end * X_pixarLenth - x;
@@ -490,6 +493,7 @@ namespace LinearGradientButtonLib
                 m_path3 = TriRectDat(p1, h, w);
                 g.FillPath(m_Sbrush_coderAd, m_path3);
                 g.DrawPath(m_penwhite, m_path3);
+                m_path3.Dispose();
                 tm.midline_ex = p1.X + w;
                 tm.midline_ey = p1.Y + h / 2;
                 midline.Add(tm);
@@ -500,7 +504,7 @@ namespace LinearGradientButtonLib
             {
                 g.DrawLine(m_penwhite, midline[i - 1].midline_ex, midline[i - 1].midline_ey, midline[i].midline_sx, midline[i].midline_sy);
             }
-            m_graph.Invalidate(new System.Drawing.Region(m_graph.GraphRect));
+            m_graph.Invalidate(m_graph.GraphRect);
         }
         #region DecPath
         /// <summary>

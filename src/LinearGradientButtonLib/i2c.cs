@@ -285,7 +285,8 @@ namespace LinearGradientButtonLib
                     {
                         // A high run is kept as a clock pulse only when its width is within
                         // ±m_tolerance of the first kept width. Its start and end are inclusive
-                        // sample indices.
+                        // sample indices. A run that is not kept is dropped too, so the next high
+                        // run is measured on its own.
                         if (flfh != 0 && ((flfh == highSp) || (flfh == highSp - m_tolerance) || (flfh == highSp + m_tolerance) || highSp == 0))
                         {
                             highSp = flfh;
@@ -294,8 +295,8 @@ namespace LinearGradientButtonLib
                             temp.end = i - 1;
                             temp.segment = 0x00;
                             zs.Add(temp);
-                            flfh = 0;
                         }
+                        flfh = 0;
                         lowSp++;
                     }
                 }
@@ -341,7 +342,7 @@ namespace LinearGradientButtonLib
                     break;
                 }
                 hdx.Sort();
-                bool found = true;
+                bool found = false;
 
                 for (int index = 0; index < hdx.Count; index++)
                 {
@@ -578,6 +579,7 @@ namespace LinearGradientButtonLib
                     GraphicsPath dot = TriRectDat(p, sizeh, sizew);
                     g.FillPath(m_Sbrush_coderAd, dot);
                     g.DrawPath(m_penwhite, dot);
+                    dot.Dispose();
 
                     MIDLINE mmmm = new MIDLINE();
                     mmmm.midline_sx = p.X;
@@ -588,6 +590,7 @@ namespace LinearGradientButtonLib
                     GraphicsPath dot2 = TriRectDat(p, sizeh, sizew);
                     g.FillPath(m_Sbrush_coderBd, dot2);
                     g.DrawPath(m_penwhite, dot2);
+                    dot2.Dispose();
 
                     MIDLINE mmmmdd = new MIDLINE();
                     mmmmdd.midline_sx = p.X;
@@ -607,6 +610,7 @@ namespace LinearGradientButtonLib
                     GraphicsPath dot1 = TriRectDat(p, sizeh, sizew);
                     g.FillPath(m_Sbrush_coderAd, dot1);
                     g.DrawPath(m_penwhite, dot1);
+                    dot1.Dispose();
 
                     mmmm.midline_ex = p.X + sizew;
                     mmmm.midline_ey = p.Y + sizeh / 2;
@@ -616,6 +620,7 @@ namespace LinearGradientButtonLib
                     GraphicsPath dot3 = TriRectDat(p, sizeh, sizew);
                     g.FillPath(m_Sbrush_coderBd, dot3);
                     g.DrawPath(m_penwhite, dot3);
+                    dot3.Dispose();
 
                     mmmmdd.midline_ex = p.X + sizew;
                     mmmmdd.midline_ey = p.Y + sizeh / 2;
@@ -633,7 +638,7 @@ namespace LinearGradientButtonLib
                     g.DrawLine(m_penwhite, midline[i - 1].midline_ex, midline[i - 1].midline_ey, midline[i + 1].midline_sx, midline[i + 1].midline_sy);
                 }
 
-                m_graph.Invalidate(new Region(m_graph.GraphRect));
+                m_graph.Invalidate(m_graph.GraphRect);
         }
 
 

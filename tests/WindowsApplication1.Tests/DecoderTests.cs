@@ -33,6 +33,7 @@ namespace WindowsApplication1.Tests
                 frame[k] = a(k);
                 frame[Half + k] = b(k);
             }
+            Marshal.FreeHGlobal(m_frame);
             m_frame = Marshal.AllocHGlobal(frame.Length);
             Marshal.Copy(frame, 0, m_frame, frame.Length);
             globleVariables.g_pBuffer = m_frame;
@@ -100,33 +101,46 @@ namespace WindowsApplication1.Tests
         public void I2cAddressAndDataByte()
         {
             // Per point: SCL on A, SDA on B. Start, then two bytes MSB first with acknowledge, each
-            // clock 8 points low and 8 high, a longer low between the bytes, then stop.
-            bool[] scl = new bool[500], sda = new bool[500];
-            int p = 0;
-            Action<int, bool, bool> run = (n, c, d) => { for (int i = 0; i < n; i++, p++) { scl[p] = c; sda[p] = d; } };
-            run(20, true, true);
-            run(10, true, false);
-            foreach (int value in new int[] { 0xA0, 0x3C })
+            // clock 8 points low and 8 high, a longer low between the bytes, then stop. The second
+            // time a 3-point spike on SCL splits that longer low; it is not a clock.
+            foreach (bool spike in new[] { false, true })
             {
-                for (int bit = 8; bit >= 0; bit--)
+                bool[] scl = new bool[500], sda = new bool[500];
+                int p = 0;
+                Action<int, bool, bool> run = (n, c, d) => { for (int i = 0; i < n; i++, p++) { scl[p] = c; sda[p] = d; } };
+                run(20, true, true);
+                run(10, true, false);
+                foreach (int value in new int[] { 0xA0, 0x3C })
                 {
-                    bool d = bit > 0 && ((value >> (bit - 1)) & 1) == 1;
-                    run(bit == 8 ? 24 : 8, false, d);
-                    run(8, true, d);
+                    for (int bit = 8; bit >= 0; bit--)
+                    {
+                        bool d = bit > 0 && ((value >> (bit - 1)) & 1) == 1;
+                        if (spike && value == 0x3C && bit == 8)
+                        {
+                            run(12, false, d);
+                            run(3, true, d);
+                            run(16, false, d);
+                        }
+                        else
+                        {
+                            run(bit == 8 ? 24 : 8, false, d);
+                        }
+                        run(8, true, d);
+                    }
                 }
-            }
-            run(24, false, false);
-            run(8, true, false);
-            run(500 - p, true, true);
-            // Low 0 V, high 3.3 V.
-            UserControl1 graph = Decode(DeCodersMode.I2C, 0x11,
-                k => (byte)(k / 4 < 500 && scl[k / 4] ? 212 : 128), k => (byte)(k / 4 < 500 && sda[k / 4] ? 212 : 128),
-                0, 2, 1, 1, 2, 2);
+                run(24, false, false);
+                run(8, true, false);
+                run(500 - p, true, true);
+                // Low 0 V, high 3.3 V.
+                UserControl1 graph = Decode(DeCodersMode.I2C, 0x11,
+                    k => (byte)(k / 4 < 500 && scl[k / 4] ? 212 : 128), k => (byte)(k / 4 < 500 && sda[k / 4] ? 212 : 128),
+                    0, 2, 1, 1, 2, 2);
 
-            IList result = Results(graph, "result");
-            Assert.Equal(2, result.Count);
-            Assert.Equal(0xA0, Field(result[0], "data"));
-            Assert.Equal(0x3C, Field(result[1], "data"));
+                IList result = Results(graph, "result");
+                Assert.Equal(2, result.Count);
+                Assert.Equal(0xA0, Field(result[0], "data"));
+                Assert.Equal(0x3C, Field(result[1], "data"));
+            }
         }
 
         [Fact]
@@ -159,20 +173,27 @@ namespace WindowsApplication1.Tests
                 }
             }
             bits.AddRange(new int[] { 1, 0, 1, 1, 1, 1, 1, 1, 1, 1 });
-            // 20 recessive points of idle, then 7 points a bit. Dominant is high on CAN_H.
-            Func<int, byte> line = k =>
+            // 20 recessive points of idle, then 7 points a bit. Dominant is high on CAN_H (mode 2)
+            // and low on CAN_L, which the automatic mode 1 tries after CAN_H yields nothing.
+            foreach (int mode in new[] { 2, 1 })
             {
-                int bit = (k / 4 - 20) / 7;
-                return (byte)(k / 4 >= 20 && bit < bits.Count && bits[bit] == 0 ? 200 : 80);
-            };
-            UserControl1 graph = Decode(DeCodersMode.CAN, 0x01, line, k => 128, 0, 1, 6, 2, 1, 1);
+                Func<int, byte> line = k =>
+                {
+                    int bit = (k / 4 - 20) / 7;
+                    return (byte)((k / 4 >= 20 && bit < bits.Count && bits[bit] == 0) == (mode == 2) ? 200 : 80);
+                };
+                UserControl1 graph = Decode(DeCodersMode.CAN, 0x01, line, k => 128, 0, 1, 6, mode, 1, 1);
 
-            IList result = Results(graph, "result_1");
-            Assert.Single(result);
-            CAN_RESULT_1 frame = (CAN_RESULT_1)result[0];
-            Assert.Equal(0x123, frame.identify_val);
-            Assert.Equal(1, frame.std_dlc_val);
-            Assert.Equal(new List<int> { 0x55 }, frame.data_val);
+                IList result = Results(graph, "result_1");
+                Assert.Single(result);
+                CAN_RESULT_1 frame = (CAN_RESULT_1)result[0];
+                Assert.Equal(0x123, frame.identify_val);
+                Assert.Equal(1, frame.std_dlc_val);
+                Assert.Equal(new List<int> { 0x55 }, frame.data_val);
+            }
+
+            // A single sample above the midpoint is no signal.
+            Assert.Empty(Results(Decode(DeCodersMode.CAN, 0x01, k => (byte)(k == 1000 ? 200 : 80), k => 128, 0, 1, 6, 2, 1, 1), "result_1"));
         }
     }
 }
