@@ -125,16 +125,6 @@ namespace WindowsApplication1.Tests
             });
         }
 
-        /// <summary>
-        /// The message box with this caption, once it is shown.
-        /// </summary>
-        private Form MessageBoxForm(string caption)
-        {
-            Form box = null;
-            Assert.True(ScopeFixture.WaitFor(() => (box = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != s.Form && f.Text == caption))) != null, 5000), caption);
-            return box;
-        }
-
         [Fact]
         public void StartShowsTheLiveSignalAndPauseHoldsIt()
         {
@@ -626,7 +616,8 @@ namespace WindowsApplication1.Tests
             File.WriteAllText(file, "no image");
             s.Click("butBrowse", false);
             AnswerFileDialog(file);
-            Form box = MessageBoxForm("addBackgroundImage");
+            Form box = null;
+            Assert.True(ScopeFixture.WaitFor(() => (box = s.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "addBackgroundImage"))) != null, 5000));
             s.Ui(() => box.Close());
             File.Delete(file);
             s.Ui(() => ((RadioButton)compare.Controls.Find("rButOFF", true)[0]).Checked = true);
