@@ -3912,7 +3912,6 @@ namespace LinearGradientButtonLib
         /// </summary>
         private bool Solve_s_2(byte[] buff1, byte[] buff1__)
         {
-            if (0 == result_1.Count) { Isbitwid = false; }
             bool b = Solve_s_2(buff1);
             if (!b)
             {
@@ -3949,7 +3948,6 @@ namespace LinearGradientButtonLib
         /// </summary>
         private bool Solve_d_2(byte[] buff1, byte[] buff1__, byte[] buff2, byte[] buff2__)
         {
-            if (0 == result_1.Count) { Isbitwid = false; }
             bool b = Solve_d_2(buff1, buff2__);
             if (!b)
             {
