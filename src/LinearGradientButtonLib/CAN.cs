@@ -738,7 +738,6 @@ namespace LinearGradientButtonLib
             PointF pos = new PointF();
             float text_width = 0;
             float text_start = 0;
-            float text_end = 0;
             // Row one for data frames: SOF, ID (identifier through RTR), DLC (control bits and
             // length), Data, CRC (sequence and delimiter), ACK (slot and delimiter). Each box
             // spans field start and end sample indexes scaled by dat_pixel_width from x.

@@ -117,7 +117,6 @@ namespace LinearGradientButtonLib
             int Perimeter = 0, PerimeterLast = 0;
             bool isdata = false;
 
-            int tmpTagIndex = 0;
             int noise = 0;
             tsmemory.Clear();
             // Each entry recorded here is one unbroken run of non-idle samples, with start and end
@@ -141,7 +140,6 @@ namespace LinearGradientButtonLib
                             isdata = true;
                             PerimeterLast = 1;
                             Perimeter = 0;
-                            tmpTagIndex = 0;
                             noise = 0;
                             // From here on qdipv holds the active, non-idle level and is never
                             // flipped back.
@@ -260,7 +258,7 @@ namespace LinearGradientButtonLib
                     int len = 0;
                     // Each field width is truncated separately. At 5.2 slots per bit, the start
                     // field is 5 and eight data bits are 41.
-                    len = (int)((float)1.0f * samplings_count);
+                    len = (int)(1.0f * samplings_count);
                     result_tmp.s_start = TempIndex;
                     result_tmp.s_end = result_tmp.s_start + len;
                     len = (int)((float)databits * samplings_count);

@@ -227,7 +227,6 @@ namespace LinearGradientButtonLib
             bool start = false;
             int flfh = 0;
             int flfhMax = 0;
-            int flfhMin = 0;
 
             List<DATAMEMORY> zs = new List<DATAMEMORY>();//中间数据
 

@@ -157,7 +157,7 @@ namespace WindowsApplication1
             globleVariables.g_nDeepshowCnt = 50;
             GraphView.m_DeepMeasureshowCnt = 50;
             DeepmeasureOn.Checked = false;
-            globleVariables.g_AcquisionMode = (AcquisitionMode)(AcquisitionMode.NormalAcMode);
+            globleVariables.g_AcquisionMode = AcquisitionMode.NormalAcMode;
             cekBoxPrintMathAxis.Checked = true;
 
 
@@ -580,7 +580,7 @@ namespace WindowsApplication1
             m_MystreamHead.TrigEdge = globleVariables.g_TrigEdgeFlag;
             ljtStorage1.SetParameters(m_MystreamHead);
             MyDLLimport.SetTrigInfo(globleVariables.g_TrigSourceChan, globleVariables.g_TrigMode, globleVariables.g_TrigEdgeFlag);
-            GraphView.SetAxisX((float)0.0, (float)1.0, "us", 1);
+            GraphView.SetAxisX(0f, 1f, "us", 1);
             ljtStorage1.SetRecordFunctional(false);
             // The knobs are enabled here after PerformCfgUI, a voltage knob only while its
             // channel is on in the channel mask.

@@ -235,7 +235,6 @@ namespace WindowsApplication1
                 // Bit 0 of control byte 1 follows channel B's on state. It goes out with request
                 // 0x24, the same request that carries channel B's coupling bit.
                 globleVariables.g_CtrlByte1 &= 0xfe;
-                globleVariables.g_CtrlByte1 = globleVariables.g_CtrlByte1;
                 lock (globleVariables.g_lockIO)
                 {
                     MyDLLimport.USBCtrlTrans(0x24, globleVariables.g_CtrlByte1, 1);
@@ -297,7 +296,6 @@ namespace WindowsApplication1
                 {
                     this.m_chBCoupleFlg = 1;
                     globleVariables.g_CtrlByte1 &= 0xef;
-                    globleVariables.g_CtrlByte1 = globleVariables.g_CtrlByte1;
                     lock (globleVariables.g_lockIO)
                     {
                         MyDLLimport.USBCtrlTrans(0x24, globleVariables.g_CtrlByte1, 1);

@@ -440,8 +440,8 @@ namespace WindowsApplication1
             // Fine volts per division for channel A. Each voltage setting maps the slider linearly
             // to a divisor of the probe factor m_ch1ProbeX.
             double ndMathBaseScale = 0;
-            float rangeValue = (float)0;
-            double per = (double)1;
+            float rangeValue = 0;
+            double per = 1;
             switch (globleVariables.g_knobVolatageSelect)//chA
             {
                 case 0:
@@ -450,9 +450,9 @@ namespace WindowsApplication1
                     // spans 2 x probe down to about 1.055 x probe. The other settings use the same
                     // form with their own slope and offset.
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchA.Value * 0.448) / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
-                                (double)(0.5);
-                    rangeValue = (float)((double)m_ch1ProbeX / ndMathBaseScale);
+                        trackBar_FineAdjustmentchA.Value * 0.448 / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
+                                0.5;
+                    rangeValue = (float)(m_ch1ProbeX / ndMathBaseScale);
                     // per works out to the divisor itself here, and to the preset factor times the
                     // divisor for settings 2 to 6. At the reset slider position it is 0.5 for
                     // setting 0 and 1 for settings 1 to 6, apart from float rounding of
@@ -461,43 +461,43 @@ namespace WindowsApplication1
                     break;
                 case 1:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchA.Value * 1.1428) / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
-                                (double)(0.5262);
-                    rangeValue = (float)((double)m_ch1ProbeX / ndMathBaseScale);
+                        trackBar_FineAdjustmentchA.Value * 1.1428 / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
+                                0.5262;
+                    rangeValue = (float)(m_ch1ProbeX / ndMathBaseScale);
                     per = 1.0 * m_ch1ProbeX / rangeValue;
                     break;
                 case 2:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchA.Value * 3.65) / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
-                                (double)(1.111);
+                        trackBar_FineAdjustmentchA.Value * 3.65 / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
+                                1.111;
                     rangeValue = (float)(m_ch1ProbeX / ndMathBaseScale);
                     per = 0.5 * m_ch1ProbeX / rangeValue;
                     break;
                 case 3:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchA.Value * 7.05) / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
-                                (double)(2.04);
+                        trackBar_FineAdjustmentchA.Value * 7.05 / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
+                                2.04;
                     rangeValue = (float)(m_ch1ProbeX / ndMathBaseScale);
                     per = 0.2 * m_ch1ProbeX / rangeValue;
                     break;
                 case 4:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchA.Value * 11.403) / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
-                                (double)(5.263);
+                        trackBar_FineAdjustmentchA.Value * 11.403 / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
+                                5.263;
                     rangeValue = (float)(m_ch1ProbeX / ndMathBaseScale);
                     per = 0.1 * m_ch1ProbeX / rangeValue;
                     break;
                 case 5:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchA.Value * 22.222) / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
-                                (double)(11.111);
+                        trackBar_FineAdjustmentchA.Value * 22.222 / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
+                                11.111;
                     rangeValue = (float)(m_ch1ProbeX / ndMathBaseScale);
                     per = 0.05 * m_ch1ProbeX / rangeValue;
                     break;
                 case 6:
                     ndMathBaseScale =
                         (double)(trackBar_FineAdjustmentchA.Value * 75) / (trackBar_FineAdjustmentchA.Maximum - trackBar_FineAdjustmentchA.Minimum) +
-                                (double)(25);
+                                25;
                     rangeValue = (float)(m_ch1ProbeX / ndMathBaseScale);
                     per = 0.02 * m_ch1ProbeX / rangeValue;
                     break;
@@ -548,8 +548,8 @@ namespace WindowsApplication1
         /// </summary>
         private void FineAdjustmentchA_r_reset(bool b)
         {
-            double ndMathBaseScale = (double)1;
-            double ndVal = (double)0;
+            double ndMathBaseScale = 1;
+            double ndVal = 0;
             switch (globleVariables.g_knobVolatageSelect)//chA
             {
                 case 0:
@@ -665,15 +665,15 @@ namespace WindowsApplication1
         {
             // Channel B's scale also multiplies by m_ch2_cProbeX x m_ch2_dProbeX. Slopes, offsets
             // and per factors are the same as for channel A.
-            double ndMathBaseScale = (double)0;
-            float rangeValue = (float)0;
-            double per = (double)1;
+            double ndMathBaseScale = 0;
+            float rangeValue = 0;
+            double per = 1;
             switch (globleVariables.g_knobVolatageSelect2)//chB
             {
                 case 0:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchB.Value * 0.448) / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
-                                (double)(0.5);
+                        trackBar_FineAdjustmentchB.Value * 0.448 / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
+                                0.5;
                     // Example: with probe factors 10, 1 and 1 and the divisor 0.5, rangeValue is
                     // 20 V per division and per is 0.5.
                     rangeValue = (float)((double)m_ch2ProbeX * ((double)(m_ch2_cProbeX * m_ch2_dProbeX)) / (ndMathBaseScale));
@@ -681,43 +681,43 @@ namespace WindowsApplication1
                     break;
                 case 1:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchB.Value * 1.1428) / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
-                                (double)(0.5262);
+                        trackBar_FineAdjustmentchB.Value * 1.1428 / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
+                                0.5262;
                     rangeValue = (float)((double)m_ch2ProbeX * ((double)(m_ch2_cProbeX * m_ch2_dProbeX)) / (ndMathBaseScale));
                     per = 1.0 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX) / (rangeValue);
                     break;
                 case 2:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchB.Value * 3.65) / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
-                                (double)(1.111);
+                        trackBar_FineAdjustmentchB.Value * 3.65 / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
+                                1.111;
                     rangeValue = (float)((double)m_ch2ProbeX * ((double)(m_ch2_cProbeX * m_ch2_dProbeX)) / (ndMathBaseScale));
                     per = 0.5 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX) / (rangeValue);
                     break;
                 case 3:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchB.Value * 7.05) / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
-                                (double)(2.04);
+                        trackBar_FineAdjustmentchB.Value * 7.05 / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
+                                2.04;
                     rangeValue = (float)((double)m_ch2ProbeX * ((double)(m_ch2_cProbeX * m_ch2_dProbeX)) / (ndMathBaseScale));
                     per = 0.2 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX) / (rangeValue);
                     break;
                 case 4:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchB.Value * 11.403) / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
-                                (double)(5.263);
+                        trackBar_FineAdjustmentchB.Value * 11.403 / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
+                                5.263;
                     rangeValue = (float)((double)m_ch2ProbeX * ((double)(m_ch2_cProbeX * m_ch2_dProbeX)) / (ndMathBaseScale));
                     per = 0.1 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX) / (rangeValue);
                     break;
                 case 5:
                     ndMathBaseScale =
-                        (double)(trackBar_FineAdjustmentchB.Value * 22.222) / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
-                                (double)(11.111);
+                        trackBar_FineAdjustmentchB.Value * 22.222 / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
+                                11.111;
                     rangeValue = (float)((double)m_ch2ProbeX * ((double)(m_ch2_cProbeX * m_ch2_dProbeX)) / (ndMathBaseScale));
                     per = 0.05 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX) / (rangeValue);
                     break;
                 case 6:
                     ndMathBaseScale =
                         (double)(trackBar_FineAdjustmentchB.Value * 75) / (trackBar_FineAdjustmentchB.Maximum - trackBar_FineAdjustmentchB.Minimum) +
-                                (double)(25);
+                                25;
                     rangeValue = (float)((double)m_ch2ProbeX * ((double)(m_ch2_cProbeX * m_ch2_dProbeX)) / (ndMathBaseScale));
                     per = 0.02 * m_ch2ProbeX * (m_ch2_cProbeX * m_ch2_dProbeX) / (rangeValue);
                     break;

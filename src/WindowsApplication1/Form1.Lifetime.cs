@@ -55,7 +55,7 @@ namespace WindowsApplication1
         public storefileCtrol.StreamParaHead m_StoreedHead;
         public SaveCFGInfo m_CfgInfo;
         string strTimeTrack = "t / div:";
-        public float nfscale_time = (float)1;
+        public float nfscale_time = 1;
         private double g_ndMultiple_A = 1, g_ndMultiple_B = 1;//通道A和通道B的放大倍数
         public Form1()
         {

@@ -624,7 +624,6 @@ namespace WindowsApplication1
             if (m_chBCoupleFlg == 1)
             {
                 globleVariables.g_CtrlByte1 &= 0xef;
-                globleVariables.g_CtrlByte1 = globleVariables.g_CtrlByte1;
                 lock (globleVariables.g_lockIO) { MyDLLimport.USBCtrlTrans(0x24, globleVariables.g_CtrlByte1, 1); }
                 m_MystreamHead.ch2CoupleFlg = m_chBCoupleFlg;
                 picBxACDC_CHB.BackgroundImage = global::WindowsApplication1.Properties.Resources.AC;

@@ -321,22 +321,8 @@ namespace WindowsApplication1
             double dNPulseWidthCh2 = 0;
             double dPPulseWidthCh2 = 0;
 
-            int trigSourceParam = -1;
-            int trigCheckCnt = 0;
-
-            // These two steps always leave trigSourceParam at 2. Nothing changes it later, so
-            // every ChartY call below receives 2.
-            trigCheckCnt++;
-            if (trigCheckCnt > 0)
-            {
-                trigSourceParam = 0;
-                trigCheckCnt = 0;
-            }
-            trigCheckCnt++;
-            if (trigCheckCnt > 0)
-            {
-                trigSourceParam = trigSourceParam + 2;
-            }
+            // Nothing changes this later, so every ChartY call below receives 2.
+            int trigSourceParam = 2;
            
             {
                 MaxAmp1 = MyDLLimport.GetData(6);
@@ -653,7 +639,7 @@ namespace WindowsApplication1
                         }
                         else
                         {
-                            GraphView.ChartY(EnumIstrigParam.EnumIstrig_auto, trigSourceParam, m_bPhaseLock, (byte)15);
+                            GraphView.ChartY(EnumIstrigParam.EnumIstrig_auto, trigSourceParam, m_bPhaseLock, 15);
 
                             ReSettoolStripButTstart();
                         }

@@ -360,7 +360,6 @@ namespace WindowsApplication1
             globleVariables.bDrawZoomOrnot = true;
             globleVariables.g_ZoomedStart = i;
             globleVariables.g_ZoomedLength = j;
-            string strvalue1 = string.Format("{0:0}", i);
         }
         #endregion
 
