@@ -196,9 +196,9 @@ namespace WindowsApplication1
             StartDialog.StartPosition = FormStartPosition.CenterScreen;
             // Any state other than 0 or 1 leaves the details text empty, and only the code is
             // shown.
-            if (m_DeviceEnumState == 0)
+            if (m_DeviceEnumState == DevState.NO_DEV)
                 message = "No device has been detected, as a result of USB port disconnection, low power supply or serious device damage.";
-            else if (m_DeviceEnumState == 1)
+            else if (m_DeviceEnumState == DevState.DRV_NEEDED)
                 message = "Device has been detected, before using, a proper driver should be intalled for it.";
             StartDialog.labelErrorCode.Text = "Error Code: " + m_DeviceEnumState.ToString();
             StartDialog.labelErrorDetails.Text = message;
@@ -267,8 +267,8 @@ namespace WindowsApplication1
                 butAUTO.Enabled = true;
                 TimeKnob.Enabled = true;
                 // A voltage knob is enabled only while its channel is on.
-                Ch1VoltageKnob.Enabled = (globleVariables.g_ChannelMask & 0x01) != 0;
-                KnoBVolCH2.Enabled = (globleVariables.g_ChannelMask & 0x10) != 0;
+                Ch1VoltageKnob.Enabled = (globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0;
+                KnoBVolCH2.Enabled = (globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0;
                 AcquisitonMode.Enabled = true;
                 groupBox5.Enabled = true;
                 globleVariables.g_DAQstate = 0;

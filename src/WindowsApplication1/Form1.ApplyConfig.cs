@@ -243,7 +243,7 @@ namespace WindowsApplication1
             GraphView.SetChannelMask(globleVariables.g_ChannelMask);
             // Bit 0x10 of the channel mask is channel B and bit 0x01 is channel A. Channel B is
             // handled first, so the last SetInfo call of the two branches carries the final mask.
-            if ((globleVariables.g_ChannelMask & 0x10) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)
             {
                 propertyGrid1.SelectedObject = propertySet;
                 propertySet.m_Ch2 = false;
@@ -305,7 +305,7 @@ namespace WindowsApplication1
                     MyDLLimport.USBCtrlTrans(0x24, globleVariables.g_CtrlByte1, 1);
                 }
             }
-            if ((globleVariables.g_ChannelMask & 0x01) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
             {
                 propertyGrid1.SelectedObject = propertySet;
                 propertySet.m_Ch1 = false;
@@ -584,8 +584,8 @@ namespace WindowsApplication1
             ljtStorage1.SetRecordFunctional(false);
             // The knobs are enabled here after PerformCfgUI, a voltage knob only while its
             // channel is on in the channel mask.
-            Ch1VoltageKnob.Enabled = (globleVariables.g_ChannelMask & 0x01) != 0;
-            KnoBVolCH2.Enabled = (globleVariables.g_ChannelMask & 0x10) != 0;
+            Ch1VoltageKnob.Enabled = (globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0;
+            KnoBVolCH2.Enabled = (globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0;
             TimeKnob.Enabled = true;
 
             // The FFT control covers the left panel of splitContainer2, leaving 20 px at the

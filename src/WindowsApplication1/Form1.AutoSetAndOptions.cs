@@ -103,7 +103,7 @@ namespace WindowsApplication1
                 m_VoltageAutoLev = 0;
                 // Bit 0x1 is channel 1 and bit 0x10 is channel 2. When both are on, only channel
                 // 1's knob is adjusted.
-                if ((globleVariables.g_ChannelMask & 0x1) != 0) //开启通道1情况下
+                if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0) //开启通道1情况下
                 {
                     // Coupling flag 2 allows a larger share of the screen (0.8) than any other
                     // coupling (0.6).
@@ -185,7 +185,7 @@ namespace WindowsApplication1
                     VoltageKnoB11_MYSelectChangedevent2(m_VoltageAutoLev);
                     Ch1VoltageKnob.Refresh();
                 }
-                else if ((globleVariables.g_ChannelMask & 0x10) != 0) //开启通道2情况下
+                else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0) //开启通道2情况下
                 {
                     if (2 == m_chBCoupleFlg)
                         m_VAutocofe = 0.8f;
@@ -248,13 +248,13 @@ namespace WindowsApplication1
                     // to level 2 and the code waits 50 ms before changing time.
                     if (m_AutoResHicMax < 0.5) //没有信号
                     {
-                        if ((globleVariables.g_ChannelMask & 0x1) != 0) //开启通道一的情况下
+                        if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0) //开启通道一的情况下
                         {
                             Ch1VoltageKnob.setKnobSelect(2);
                             VoltageKnoB11_MYSelectChangedevent2(2); // 1/2档              
                             Ch1VoltageKnob.Refresh();
                         }
-                        else if ((globleVariables.g_ChannelMask & 0x10) != 0) //开启通道二的情况下
+                        else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0) //开启通道二的情况下
                         {
                             KnoBVolCH2.setKnobSelect(2);
                             KnoBVolCH2_MYSelectChangedevent(2);  // 1/2档

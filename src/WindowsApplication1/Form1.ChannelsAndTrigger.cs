@@ -115,7 +115,7 @@ namespace WindowsApplication1
         private void picBoxCHAon_Click(object sender, EventArgs e)
         {
             // Masking with 0xfe clears only bit 0, so channel B's bit is kept.
-            if ((globleVariables.g_ChannelMask & 1) != 0)//chA off
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)//chA off
             {
                 this.GraphView.SetadditemMathEnable(false);
                 this.propertyGrid1.SelectedObject = this.propertySet;
@@ -215,7 +215,7 @@ namespace WindowsApplication1
 
         private void picBoxCHBon_Click(object sender, EventArgs e)
         {
-            if ((globleVariables.g_ChannelMask & 0x10) != 0)//chB OFF
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)//chB OFF
             {
                 this.propertyGrid1.SelectedObject = this.propertySet;
                 this.propertySet.m_Ch2 = true;
@@ -529,13 +529,13 @@ namespace WindowsApplication1
             this.m_AutoResHicMax = 0.0;
             // Channel A is used when both channels are on. Its voltage knob is reset to position 0
             // before the reading.
-            if ((globleVariables.g_ChannelMask & 1) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
             {
                 this.Ch1VoltageKnob.setKnobSelect(0);
                 this.VoltageKnoB11_MYSelectChangedevent2(0);
                 this.Ch1VoltageKnob.Refresh();
             }
-            else if ((globleVariables.g_ChannelMask & 0x10) != 0)
+            else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)
             {
                 this.KnoBVolCH2.setKnobSelect(0);
                 this.KnoBVolCH2_MYSelectChangedevent(0);
@@ -544,11 +544,11 @@ namespace WindowsApplication1
             // Waits 50 ms after the range change before reading. GetData(5) is read for channel A
             // and GetData(0) for channel B.
             Thread.Sleep(50);
-            if ((globleVariables.g_ChannelMask & 1) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
             {
                 this.m_AutoResFre = MyDLLimport.GetData(5);
             }
-            else if ((globleVariables.g_ChannelMask & 0x10) != 0)
+            else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)
             {
                 this.m_AutoResFre = MyDLLimport.GetData(0);
             }

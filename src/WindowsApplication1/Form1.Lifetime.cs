@@ -164,8 +164,8 @@ namespace WindowsApplication1
         {
             if ((b && (globleVariables.g_DAQstate == 0)) || !b)
             {
-                Ch1VoltageKnob.Enabled = b && (globleVariables.g_ChannelMask & 0x01) != 0;
-                KnoBVolCH2.Enabled = b && (globleVariables.g_ChannelMask & 0x10) != 0;
+                Ch1VoltageKnob.Enabled = b && (globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0;
+                KnoBVolCH2.Enabled = b && (globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0;
                 TimeKnob.Enabled = b;
                 butAUTO.Enabled = b;
             }

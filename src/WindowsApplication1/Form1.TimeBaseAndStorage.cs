@@ -448,7 +448,7 @@ namespace WindowsApplication1
             // Bit 0x10 of the mask is channel B and bit 0x01 is channel A, and B is handled first.
             // Each branch pushes the updated mask to the stream header, the storage control and
             // the DLL.
-            if ((globleVariables.g_ChannelMask & 16) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)
             {
                 this.propertyGrid1.SelectedObject = this.propertySet;
                 this.propertySet.m_Ch2 = false;
@@ -502,7 +502,7 @@ namespace WindowsApplication1
                 lock (globleVariables.g_lockIO) { MyDLLimport.USBCtrlTrans(0x24, globleVariables.g_CtrlByte1, 1); }
             }
 
-            if ((globleVariables.g_ChannelMask & 1) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
             {
                 this.propertyGrid1.SelectedObject = this.propertySet;
                 this.propertySet.m_Ch1 = false;

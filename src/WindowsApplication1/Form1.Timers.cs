@@ -16,7 +16,7 @@ namespace WindowsApplication1
         public void autoHandler(Object source, System.Timers.ElapsedEventArgs e)
         {
             m_AutoResFre = 0;
-            if ((globleVariables.g_ChannelMask & 0x01) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
             {
                 m_AutoResFre = MyDLLimport.GetData(5);
 
@@ -38,7 +38,7 @@ namespace WindowsApplication1
                     m_AutoResMax = m_AutoResMin;
                 }
             }
-            else if ((globleVariables.g_ChannelMask & 0x10) != 0)
+            else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)
             {
                 m_AutoResFre = MyDLLimport.GetData(0);
                 double tmpd = globleVariables.g_scale2 * globleVariables.g_CurrentScale_ch1 * (m_ch2ProbeX) * (m_ch2_cProbeX * m_ch2_dProbeX) / 255.0;
@@ -69,7 +69,7 @@ namespace WindowsApplication1
 
             // Channel A blinks when bit 0x01 is set, or when 0x80 is set without 0x01. With
             // neither bit set, its blink is held off and the knob shows the normal image.
-            if ((globleVariables.g_ChannelMask & 0x01) != 0 )
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0 )
             {
 
                 GraphView.SetCH1Blink(m_bshowActiveCH);
@@ -100,7 +100,7 @@ namespace WindowsApplication1
             }
 
          
-            if ((globleVariables.g_ChannelMask & 0x10) != 0 )
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0 )
             {
                 GraphView.SetCH2Blink(m_bshowActiveCH);
                 if (m_bshowActiveCH)
@@ -745,7 +745,7 @@ namespace WindowsApplication1
                         // fresh raw value to start from.
                         globleVariables.m_Ch1fftDCvalue *= tmp;
                         globleVariables.m_Ch2fftDCvalue *= tmp2;
-                        if ((globleVariables.g_ChannelMask & 0x01) != 0)
+                        if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
                         {
                             myffTctrl1.setFFtAmplitude(1, globleVariables.g_fFreq.ToString("0.000kHz"));
                             myffTctrl1.setFFtAmplitude(0, globleVariables.m_Ch1fftDCvalue.ToString("0.000V"));
@@ -754,7 +754,7 @@ namespace WindowsApplication1
                         {
                             myffTctrl1.setFFtAmplitude(4, "");
                         }
-                        if ((globleVariables.g_ChannelMask & 0x10) != 0)
+                        if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)
                         {
                             myffTctrl1.setFFtAmplitude(3, globleVariables.g_fFreq2.ToString("0.000kHz"));
                             myffTctrl1.setFFtAmplitude(2, globleVariables.m_Ch2fftDCvalue.ToString("0.000V"));
@@ -803,7 +803,7 @@ namespace WindowsApplication1
         //刷新listview控件
         private void UpdateListValue()
         {
-            if ((globleVariables.g_ChannelMask & 0x01) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
             {
                 labelchAPulseCnt.Text = globleVariables.g_PeriodCntchA.ToString();
             }
@@ -811,7 +811,7 @@ namespace WindowsApplication1
             {
                 labelchAPulseCnt.Text = "---";
             }
-            if ((globleVariables.g_ChannelMask & 0x10) != 0)
+            if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)
             {
                 labelchBPulseCnt.Text = globleVariables.g_PeriodCntchB.ToString();
             }
@@ -830,7 +830,7 @@ namespace WindowsApplication1
                 //第一通道
                 for (; lvindex < 11; lvindex++)
                 {
-                    if ((globleVariables.g_ChannelMask & 0x01) != 0)
+                    if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
                     {
                         // In single trigger, external trigger or decode mode, only columns 1, 2, 3
                         // and 5 keep values, and column 4 and columns 6 onward show "---". An
@@ -874,7 +874,7 @@ namespace WindowsApplication1
                 sou_col = 1;
                 for (; lvindex < 22; lvindex++)
                 {
-                    if ((globleVariables.g_ChannelMask & 0x10) != 0 )
+                    if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0 )
                     {
                         if (((uint)EnumTrigModeType.TYPE_SINGLE != globleVariables.g_TrigMode) && ((uint)EnumTrigSourceChanType.TRIG_SOURCE_EXT != globleVariables.g_TrigSourceChan) &&
                         (globleVariables.g_IsDecode == false))
@@ -919,15 +919,15 @@ namespace WindowsApplication1
         /// </summary>
         public void setDevicelabel(string str)
         {
-            if (0 == m_DeviceEnumState)
+            if (DevState.NO_DEV == m_DeviceEnumState)
             {
                 DeviceLabel.Image = Resources.deviceDetectTipF;
             }
-            else if (1 == m_DeviceEnumState)
+            else if (DevState.DRV_NEEDED == m_DeviceEnumState)
             {
                 DeviceLabel.Image = Resources.deviceDetectTipF;
             }
-            else if (2 == m_DeviceEnumState)
+            else if (DevState.DEVICE_FOUND == m_DeviceEnumState)
             {
                 DeviceLabel.ForeColor = Color.White;
                 DeviceLabel.Image = Resources.deviceDetectTipT;
