@@ -535,7 +535,7 @@ namespace LinearGradientButtonLib
             Invalidate();
         }
 
-        public void SetDrawTrigLevel1rNot(bool on)
+        public void SetDrawTrigLevel1OrNot(bool on)
         {
             m_DrawTrigLevel1 = on;
             Invalidate();

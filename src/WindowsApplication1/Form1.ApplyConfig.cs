@@ -149,7 +149,7 @@ namespace WindowsApplication1
             m_chACoupleFlg = 2;
             m_chBCoupleFlg = 2;
 
-            GraphView.SetDrawTrigLevel1rNot(false);            //指定是否画出触发线
+            GraphView.SetDrawTrigLevel1OrNot(false);            //指定是否画出触发线
             GraphView.SetDrawTrigLevelOrNot(false);            //指定是否画出触发线
             GraphView.SetcekBoxThumbHide(1);                   //指定是否画出机械窗
 
@@ -444,7 +444,7 @@ namespace WindowsApplication1
         private void PerformCfgIO()         //根据参数设置IO进而配置FPGA状态
         {
             TimeKnob_MYSelectChangedevent2(globleVariables.g_knobSelect);
-            VoltageKnoB11_MYSelectChangedevent2(globleVariables.g_knobVolatageSelect);
+            Ch1VoltageKnob_MYSelectChangedevent2(globleVariables.g_knobVolatageSelect);
             KnoBVolCH2_MYSelectChangedevent(globleVariables.g_knobVolatageSelect2);
 
             GraphView.ChACoupleFlgcoders = m_chACoupleFlg;          //用于同步DC状态

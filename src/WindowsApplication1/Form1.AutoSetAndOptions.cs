@@ -16,7 +16,7 @@ namespace WindowsApplication1
         /// g_DAQstate is -1. When no frequency has been measured, the first six calls only count
         /// m_autoprocedure up to 6 before the time-base search below begins.
         /// </summary>
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void AutoSetupStep(object sender, EventArgs e)
         {
             if (globleVariables.g_DAQstate == -1) return;
 
@@ -182,7 +182,7 @@ namespace WindowsApplication1
                     // The knob position is set first, then the handler applies the level, then the
                     // knob is repainted.
                     Ch1VoltageKnob.setKnobSelect(m_VoltageAutoLev);
-                    VoltageKnoB11_MYSelectChangedevent2(m_VoltageAutoLev);
+                    Ch1VoltageKnob_MYSelectChangedevent2(m_VoltageAutoLev);
                     Ch1VoltageKnob.Refresh();
                 }
                 else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0) //开启通道2情况下
@@ -251,7 +251,7 @@ namespace WindowsApplication1
                         if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0) //开启通道一的情况下
                         {
                             Ch1VoltageKnob.setKnobSelect(2);
-                            VoltageKnoB11_MYSelectChangedevent2(2); // 1/2档              
+                            Ch1VoltageKnob_MYSelectChangedevent2(2); // 1/2档              
                             Ch1VoltageKnob.Refresh();
                         }
                         else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0) //开启通道二的情况下

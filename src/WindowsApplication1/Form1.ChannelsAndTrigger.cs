@@ -532,7 +532,7 @@ namespace WindowsApplication1
             if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_A) != 0)
             {
                 this.Ch1VoltageKnob.setKnobSelect(0);
-                this.VoltageKnoB11_MYSelectChangedevent2(0);
+                this.Ch1VoltageKnob_MYSelectChangedevent2(0);
                 this.Ch1VoltageKnob.Refresh();
             }
             else if ((globleVariables.g_ChannelMask & (byte)Channelx.CHANNEL_B) != 0)

@@ -197,9 +197,9 @@ namespace WindowsApplication1
             }
         }
 
-        private void radio2KNmun_CheckedChanged(object sender, EventArgs e)
+        private void radio2KNum_CheckedChanged(object sender, EventArgs e)
         {
-            if (radio2KNmun.Checked)
+            if (radio2KNum.Checked)
             {
                 globleVariables.m_numFFT4Dispaly = 2048;
                 globleVariables.m_Lfft = 11;
@@ -231,9 +231,9 @@ namespace WindowsApplication1
             }
         }
 
-        private void radio16knUM_CheckedChanged(object sender, EventArgs e)
+        private void radio16KNum_CheckedChanged(object sender, EventArgs e)
         {
-            if (radio16knUM.Checked)
+            if (radio16KNum.Checked)
             {
                 // 16384 = 2^14, so m_Lfft is 14.
                 globleVariables.m_numFFT4Dispaly = 16384;

@@ -597,7 +597,7 @@ namespace WindowsApplication1
             globleVariables.g_VbiasScale_20mV_ch1  = m_StoreedHead.Vscale_20mv_ch1;
 
             Ch1VoltageKnob.setKnobSelect(m_StoreedHead.KnobVoltageSelect);
-            VoltageKnoB11_MYSelectChangedevent2(m_StoreedHead.KnobVoltageSelect);
+            Ch1VoltageKnob_MYSelectChangedevent2(m_StoreedHead.KnobVoltageSelect);
             KnoBVolCH2.setKnobSelect(m_StoreedHead.KnobVoltageSelect2);
             KnoBVolCH2_MYSelectChangedevent(m_StoreedHead.KnobVoltageSelect2);
             // Flag 2 sets bit 0x10 of g_CtrlByte0 (DC) and flag 1 clears it (AC). Any other value

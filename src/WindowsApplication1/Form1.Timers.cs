@@ -10,7 +10,7 @@ namespace WindowsApplication1
         #region
         /// <summary>
         /// Takes the frequency and the larger peak magnitude of one channel: channel A if bit 0x01
-        /// is set, otherwise channel B. It then runs the toolbar button's handler. With neither bit
+        /// is set, otherwise channel B. It then runs one AutoSetupStep. With neither bit
         /// set, the frequency is 0 and the previous max and min are kept.
         /// </summary>
         public void autoHandler(Object source, System.Timers.ElapsedEventArgs e)
@@ -51,7 +51,7 @@ namespace WindowsApplication1
             }
             // This is called after the fields are set, so they hold this tick's readings when the
             // handler runs.
-            this.toolStripButton1_Click_1(this, e);
+            this.AutoSetupStep(this, e);
         }
 
         public void LoadingTimerHandler(Object source, System.Timers.ElapsedEventArgs e)
@@ -248,7 +248,7 @@ namespace WindowsApplication1
             if (m_TimerIndex4Zero == 6)
             {
                 KnoBVolCH2.setKnobSelect(1);
-                VoltageKnoB11_MYSelectChangedevent2(1);
+                Ch1VoltageKnob_MYSelectChangedevent2(1);
 
                 Ch1VoltageKnob.setKnobSelect(1);
                 KnoBVolCH2_MYSelectChangedevent(1);
@@ -256,7 +256,7 @@ namespace WindowsApplication1
             else
             {
                 KnoBVolCH2.setKnobSelect(m_TimerIndex4Zero + 1);
-                VoltageKnoB11_MYSelectChangedevent2(m_TimerIndex4Zero + 1);
+                Ch1VoltageKnob_MYSelectChangedevent2(m_TimerIndex4Zero + 1);
 
                 Ch1VoltageKnob.setKnobSelect(m_TimerIndex4Zero + 1);
                 KnoBVolCH2_MYSelectChangedevent(m_TimerIndex4Zero + 1);

@@ -189,7 +189,7 @@ namespace WindowsApplication1
         ///  chanel 1 (Ch1VoltageKnoB)控件改变后
         /// </summary>
         /// <param name="i"></param>
-        private void VoltageKnoB11_MYSelectChangedevent2(UInt32 i)
+        private void Ch1VoltageKnob_MYSelectChangedevent2(UInt32 i)
         {
             const int MAXSTEPS = 7;
             if (i >= MAXSTEPS)
@@ -455,7 +455,7 @@ namespace WindowsApplication1
             // Both channels end at step 1 (5 V axis, 1 V divisions, scale 10). Each handler call
             // also clears the buffer with the new zero levels.
             KnoBVolCH2.setKnobSelect(1);
-            VoltageKnoB11_MYSelectChangedevent2(1);
+            Ch1VoltageKnob_MYSelectChangedevent2(1);
             Ch1VoltageKnob.setKnobSelect(1);
             KnoBVolCH2_MYSelectChangedevent(1);
         }
@@ -709,7 +709,7 @@ namespace WindowsApplication1
             GraphView.print();
         }
 
-        private void FactorySetuptton4_Click_1(object sender, EventArgs e)
+        private void FactorySetupButton_Click(object sender, EventArgs e)
         {
             // This is the same sequence as the default setup menu item: defaults, then UI, then
             // hardware.

@@ -161,9 +161,9 @@ namespace WindowsApplication1
         private RadioButton radioFFT_DV4;
         private GroupBox groupBox8;
         private RadioButton radio8KNum;
-        private RadioButton radio16knUM;
+        private RadioButton radio16KNum;
         private RadioButton radio4KNum;
-        private RadioButton radio2KNmun;
+        private RadioButton radio2KNum;
         private RadioButton radio1KNum;
         private TabControl tabControl2;
         private TabPage tabPageTraditional;
