@@ -677,19 +677,19 @@ namespace LinearGradientButtonLib
             // gives 2 px per entry. Every sample index from the decoders is multiplied by this.
             float dat_pixel_width = m_graph.m_X_pixarLenth / 500f;
             string datstr = "0";
-            int i_1 = 0;
-            // Pixels per bit: nbitwidth 8 at 2 px per entry gives 16 px. _2 then becomes the
-            // offset that centres a "0" glyph inside one bit cell.
+            int bitIndex = 0;
+            // Pixels per bit: nbitwidth 8 at 2 px per entry gives 16 px. digitOffset then becomes
+            // the offset that centres a "0" glyph inside one bit cell.
             float datstr_w = nbitwidth * dat_pixel_width;
-            float _2 = datstr_w / 2;
-            float _3 = g.MeasureString(datstr, m_graph.AxislFont).Width / 2;
-            _2 -= _3;
-            float _4 = g.MeasureString(datstr, m_graph.AxislFont).Height + 2;
-            PointF pos_1;
-            pos_1 = new PointF();
+            float digitOffset = datstr_w / 2;
+            float halfDigitWidth = g.MeasureString(datstr, m_graph.AxislFont).Width / 2;
+            digitOffset -= halfDigitWidth;
+            float digitHeight = g.MeasureString(datstr, m_graph.AxislFont).Height + 2;
+            PointF digitPos;
+            digitPos = new PointF();
             // Bit digits are centred vertically on channel A's threshold level.
-            pos_1.Y = nfTriggerA - (g.MeasureString(datstr, m_graph.AxislFont).Height / 2);
-            pos_1.X = x;
+            digitPos.Y = nfTriggerA - (g.MeasureString(datstr, m_graph.AxislFont).Height / 2);
+            digitPos.X = x;
             // The first and last runs get no digits: they start at index 0 and end at the window's
             // last entry. Runs that Processing left unclassified (BitWidth -1 or AmendCnt 0) get
             // none either.
@@ -698,43 +698,43 @@ namespace LinearGradientButtonLib
                 if (0 != i && -1 != tsdatacompress[i].BitWidth && 0 != tsdatacompress[i].AmendCnt)
                 {
                     datstr = tsdatacompress[i].data.ToString();
-                    i_1 = 0;
+                    bitIndex = 0;
                     // One digit per bit, datstr_w apart from the run's start. For example, a run
                     // with BitWidth 3 at 16 px per bit gets digits at offsets 0, 16 and 32 px,
                     // each shifted by the centring offset.
                     for (int j = 0; j < tsdatacompress[i].BitWidth; j++)
                     {
-                        // The ellipse is a fixed 12 px wide and _4 (glyph height + 2) tall, placed
-                        // against the digit's text origin.
-                        g.FillEllipse(m_Sbrush_coderAF, pos_1.X + i_1 * datstr_w + _2 - _3 / 2, pos_1.Y - 1, 12, _4);
-                        g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos_1.X + i_1 * datstr_w + _2, pos_1.Y);
-                        i_1++;
+                        // The ellipse is a fixed 12 px wide and digitHeight (glyph height + 2) tall,
+                        // placed against the digit's text origin.
+                        g.FillEllipse(m_Sbrush_coderAF, digitPos.X + bitIndex * datstr_w + digitOffset - halfDigitWidth / 2, digitPos.Y - 1, 12, digitHeight);
+                        g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, digitPos.X + bitIndex * datstr_w + digitOffset, digitPos.Y);
+                        bitIndex++;
                     }
                 }
                 // Advance by the raw run length (count), not by AmendCnt, so digits stay over the
                 // trace even when a run was rounded to whole bits. This step must run for every
                 // run, including the skipped first run and unclassified runs, or every later digit
                 // shifts.
-                pos_1.X += tsdatacompress[i].count * dat_pixel_width;
+                digitPos.X += tsdatacompress[i].count * dat_pixel_width;
             }
 
             // Frame boxes are drawn only when some decoder returned true; the bit digits above are
             // drawn regardless.
             if (!bl) { return; }
             datstr = "0";
-            float _13 = 0;
-            float _14 = 0;//数据高度 框上
-            float _15 = 0;//数据高度 框下
-            float _16 = 0;//框width
+            float boxLeft = 0;
+            float rowOneTop = 0;//数据高度 框上
+            float rowTwoTop = 0;//数据高度 框下
+            float boxWidth = 0;//框width
             // Box height is the glyph height + 4, which leaves 2 px above and below text drawn at
             // pos.Y + 2.
             float text_height = g.MeasureString(datstr, m_graph.AxislFont).Height + 4;
             // Row one (field groups) starts 10 px below the nfTrigrMin level. Row two (field
             // values) sits one box height plus 2 px below row one. The "1"/"2" frame tag sits one
             // box height above row one.
-            _14 = nfTrigrMin + 10;
-            _15 = _14 + text_height + 2;
-            GraphicsPath _17 = null;
+            rowOneTop = nfTrigrMin + 10;
+            rowTwoTop = rowOneTop + text_height + 2;
+            GraphicsPath boxPath = null;
             PointF pos = new PointF();
             float text_width = 0;
             float text_start = 0;
@@ -751,83 +751,83 @@ namespace LinearGradientButtonLib
                 {
                     #region 第一行
                     datstr = "SOF";
-                    _13 = x + (result_1[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
-                    _13 = x + (result_1[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].std_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].std_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
                     datstr = @"ID";
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
                     // Text is centred in the box. When the text is wider than the box, text_start
                     // goes negative and the text overhangs both ends equally.
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = @"DLC";
                     // For standard frames the DLC box begins at IDE, so IDE and r0 share it with
                     // the length bits.
-                    _13 = x + (result_1[i].std_ide_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].std_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].std_ide_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].std_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "Data";
-                    _13 = x + (result_1[i].data_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].data_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder3, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].data_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].data_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder3, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "CRC";
-                    _13 = x + (result_1[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "ACK";
-                    _13 = x + (result_1[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     #endregion
                     #region 第二行
                     datstr = "EOF";
@@ -836,13 +836,13 @@ namespace LinearGradientButtonLib
                     // The tag centred over the whole frame, from SOF to ACK delimiter, reads "1"
                     // for entries of result_1; the remote-frame loops use "2".
                     datstr = "1";
-                    _13 = x + (result_1[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
+                    boxLeft = x + (result_1[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     // Moving up by one box height places the tag directly above row one.
                     pos.Y -= text_height;
@@ -861,95 +861,95 @@ namespace LinearGradientButtonLib
                 {
                     #region 第一行
                     datstr = "SOF";
-                    _13 = x + (result_1[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
                     // The extended ID box runs from the base identifier to the RTR bit, so SRR,
                     // IDE and the 18 extension bits share it.
-                    _13 = x + (result_1[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ext_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ext_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
                     datstr = @"ID";
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = @"DLC";
                     // For extended frames the DLC box begins at r1, covering r1, r0 and the length
                     // bits.
-                    _13 = x + (result_1[i].ext_r1_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ext_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ext_r1_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ext_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "Data";
-                    _13 = x + (result_1[i].data_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].data_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder3, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].data_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].data_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder3, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "CRC";
-                    _13 = x + (result_1[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "ACK";
-                    _13 = x + (result_1[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     #endregion
                     #region 第二行
                     #region
                     #region sof
                     datstr = "1";
-                    _13 = x + (result_1[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
+                    boxLeft = x + (result_1[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     pos.Y -= text_height;
                     g.FillRectangle(m_Sbrush_coderAF, pos.X - (text_width / 2) + 1.5f, pos.Y, text_width + 3, text_height - 4);
@@ -970,65 +970,65 @@ namespace LinearGradientButtonLib
                 {
                     #region 第一行
                     datstr = "SOF";
-                    _13 = x + (result_2[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
-                    _13 = x + (result_2[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].std_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].std_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
                     datstr = @"ID";
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = @"DLC";
-                    _13 = x + (result_2[i].std_ide_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].std_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].std_ide_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].std_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "CRC";
-                    _13 = x + (result_2[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "ACK";
-                    _13 = x + (result_2[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     #endregion
                     #region 第二行
                     datstr = "EOF";
@@ -1036,13 +1036,13 @@ namespace LinearGradientButtonLib
                     #region sof
                     // "2" marks remote-frame entries from result_2.
                     datstr = "2";
-                    _13 = x + (result_2[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
+                    boxLeft = x + (result_2[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     pos.Y -= text_height;
                     g.FillRectangle(m_Sbrush_coderAF, pos.X - (text_width / 2) + 1.5f, pos.Y, text_width + 3, text_height - 4);
@@ -1058,77 +1058,77 @@ namespace LinearGradientButtonLib
                 {
                     #region 第一行
                     datstr = "SOF";
-                    _13 = x + (result_2[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
-                    _13 = x + (result_2[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ext_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ext_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
 
                     datstr = @"ID";
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = @"DLC";
-                    _13 = x + (result_2[i].ext_r1_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ext_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ext_r1_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ext_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "CRC";
-                    _13 = x + (result_2[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = "ACK";
-                    _13 = x + (result_2[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     #endregion
                     #region 第二行
                     #region
                     #region sof
                     datstr = "2";
-                    _13 = x + (result_2[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _14;
+                    boxLeft = x + (result_2[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowOneTop;
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     pos.Y -= text_height;
                     g.FillRectangle(m_Sbrush_coderAF, pos.X - (text_width / 2) + 1.5f, pos.Y, text_width + 3, text_height - 4);
@@ -1150,89 +1150,89 @@ namespace LinearGradientButtonLib
                 if (1 == result_1[i].standard_Or_extension)
                 {
                     datstr = $"{result_1[i].s_val}";
-                    _13 = x + (result_1[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     // Standard identifier: the low 11 bits in hex. X2 is only a minimum width, so
                     // 0x123 shows as "123".
                     datstr = $"{result_1[i].identify_val & 0x7FF:X2}";
-                    _13 = x + (result_1[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].identify_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].identify_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].std_rtr_val}";
-                    _13 = x + (result_1[i].std_rtr_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].std_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].std_rtr_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].std_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].std_ide_val}";
-                    _13 = x + (result_1[i].std_ide_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].std_ide_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].std_ide_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].std_ide_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].std_r0_val}";
-                    _13 = x + (result_1[i].std_r0_statrt * dat_pixel_width);
-                    _16 = (x + (result_1[i].std_r0_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].std_r0_statrt * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].std_r0_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     // Length code in hex, at least two digits: 8 shows as "08".
                     datstr = $"{result_1[i].std_dlc_val:X2}";
-                    _13 = x + (result_1[i].std_dlc_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].std_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].std_dlc_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].std_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
@@ -1243,16 +1243,16 @@ namespace LinearGradientButtonLib
                     {
                         datstr += $"{result_1[i].data_val[j]:X2} ";
                     }
-                    _13 = x + (result_1[i].data_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].data_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder3, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].data_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].data_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder3, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
@@ -1260,58 +1260,58 @@ namespace LinearGradientButtonLib
                     // &, so the mask applies after the shift. For example, 0x4A3C shows as "4A
                     // 3C".
                     datstr = $"{result_1[i].crcSequence_val >> 8 & 0x7F:X2} {result_1[i].crcSequence_val & 0xFF:X2}";
-                    _13 = x + (result_1[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].crcSequence_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].crcSequence_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].crcBorder_val}";
-                    _13 = x + (result_1[i].crcBorder_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].crcBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ackSlot_val}";
-                    _13 = x + (result_1[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackSlot_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackSlot_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ackBorder_val}";
-                    _13 = x + (result_1[i].ackBorder_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ackBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
                 }
@@ -1320,88 +1320,88 @@ namespace LinearGradientButtonLib
                 else if (2 == result_1[i].standard_Or_extension)
                 {
                     datstr = $"{result_1[i].s_val}";
-                    _13 = x + (result_1[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     // The 29-bit extended identifier places the 11 base bits above the 18
                     // extension bits. For example, base 0x123 and extension 0x45 give 0x48C0045.
                     datstr = $"{((result_1[i].identify_val & 0x7FF) << 18 | result_1[i].ext_id_entify_val):X2}";
-                    _13 = x + (result_1[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ext_id_entify_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ext_id_entify_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ext_rtr_val}";
-                    _13 = x + (result_1[i].ext_rtr_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ext_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ext_rtr_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ext_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ext_r1_val}";
-                    _13 = x + (result_1[i].ext_r1_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ext_r1_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ext_r1_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ext_r1_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ext_r0_val}";
-                    _13 = x + (result_1[i].ext_r0_statrt * dat_pixel_width);
-                    _16 = (x + (result_1[i].ext_r0_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ext_r0_statrt * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ext_r0_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ext_dlc_val:X2}";
-                    _13 = x + (result_1[i].ext_dlc_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ext_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ext_dlc_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ext_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
@@ -1410,72 +1410,72 @@ namespace LinearGradientButtonLib
                     {
                         datstr += $"{result_1[i].data_val[j]:X2} ";
                     }
-                    _13 = x + (result_1[i].data_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].data_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder3, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].data_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].data_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder3, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].crcSequence_val >> 8 & 0x7F:X2} {result_1[i].crcSequence_val & 0xFF:X2}";
-                    _13 = x + (result_1[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].crcSequence_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].crcSequence_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].crcBorder_val}";
-                    _13 = x + (result_1[i].crcBorder_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].crcBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ackSlot_val}";
-                    _13 = x + (result_1[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackSlot_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackSlot_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_1[i].ackBorder_val}";
-                    _13 = x + (result_1[i].ackBorder_start * dat_pixel_width);
-                    _16 = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_1[i].ackBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_1[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
                 }
@@ -1489,143 +1489,143 @@ namespace LinearGradientButtonLib
                 if (1 == result_2[i].standard_Or_extension)
                 {
                     datstr = $"{result_2[i].s_val}";
-                    _13 = x + (result_2[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     // Same 11-bit identifier mask as for data frames.
                     datstr = $"{result_2[i].identify_val & 0x7FF:X2}";
-                    _13 = x + (result_2[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].identify_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].identify_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].std_rtr_val}";
-                    _13 = x + (result_2[i].std_rtr_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].std_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].std_rtr_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].std_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].std_ide_val}";
-                    _13 = x + (result_2[i].std_ide_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].std_ide_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].std_ide_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].std_ide_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].std_r0_val}";
-                    _13 = x + (result_2[i].std_r0_statrt * dat_pixel_width);
-                    _16 = (x + (result_2[i].std_r0_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].std_r0_statrt * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].std_r0_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].std_dlc_val:X2}";
-                    _13 = x + (result_2[i].std_dlc_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].std_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].std_dlc_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].std_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].crcSequence_val >> 8 & 0x7F:X2} {result_2[i].crcSequence_val & 0xFF:X2}";
-                    _13 = x + (result_2[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].crcSequence_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].crcSequence_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].crcBorder_val}";
-                    _13 = x + (result_2[i].crcBorder_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].crcBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ackSlot_val}";
-                    _13 = x + (result_2[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackSlot_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackSlot_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ackBorder_val}";
-                    _13 = x + (result_2[i].ackBorder_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ackBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
                 }
@@ -1634,143 +1634,143 @@ namespace LinearGradientButtonLib
                 else if (2 == result_2[i].standard_Or_extension)
                 {
                     datstr = $"{result_2[i].s_val}";
-                    _13 = x + (result_2[i].s_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].s_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coderAF, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].s_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].s_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coderAF, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     // Same 29-bit combination as for extended data frames.
                     datstr = $"{((result_2[i].identify_val & 0x7FF) << 18 | result_2[i].ext_id_entify_val):X2}";
-                    _13 = x + (result_2[i].identify_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ext_id_entify_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].identify_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ext_id_entify_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ext_rtr_val}";
-                    _13 = x + (result_2[i].ext_rtr_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ext_rtr_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder1, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ext_rtr_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ext_rtr_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder1, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ext_r1_val}";
-                    _13 = x + (result_2[i].ext_r1_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ext_r1_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ext_r1_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ext_r1_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ext_r0_val}";
-                    _13 = x + (result_2[i].ext_r0_statrt * dat_pixel_width);
-                    _16 = (x + (result_2[i].ext_r0_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ext_r0_statrt * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ext_r0_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ext_dlc_val:X2}";
-                    _13 = x + (result_2[i].ext_dlc_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ext_dlc_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder2, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ext_dlc_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ext_dlc_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder2, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].crcSequence_val >> 8 & 0x7F:X2} {result_2[i].crcSequence_val & 0xFF:X2}";
-                    _13 = x + (result_2[i].crcSequence_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].crcSequence_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].crcSequence_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].crcSequence_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].crcBorder_val}";
-                    _13 = x + (result_2[i].crcBorder_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder4, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].crcBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].crcBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder4, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ackSlot_val}";
-                    _13 = x + (result_2[i].ackSlot_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackSlot_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ackSlot_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackSlot_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
 
                     datstr = $"{result_2[i].ackBorder_val}";
-                    _13 = x + (result_2[i].ackBorder_start * dat_pixel_width);
-                    _16 = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - _13;
-                    pos.X = _13;
-                    pos.Y = _15;
-                    _17 = TriRectDat(pos, text_height, _16);
-                    g.FillPath(m_Sbrush_coder5, _17);
-                    g.DrawPath(m_Pen_Black, _17);
+                    boxLeft = x + (result_2[i].ackBorder_start * dat_pixel_width);
+                    boxWidth = (x + (result_2[i].ackBorder_end * dat_pixel_width)) - boxLeft;
+                    pos.X = boxLeft;
+                    pos.Y = rowTwoTop;
+                    boxPath = TriRectDat(pos, text_height, boxWidth);
+                    g.FillPath(m_Sbrush_coder5, boxPath);
+                    g.DrawPath(m_Pen_Black, boxPath);
                     text_width = g.MeasureString(datstr, m_graph.AxislFont).Width;
-                    text_start = _16 / 2 - text_width / 2;
-                    pos.X = _13 + text_start;
+                    text_start = boxWidth / 2 - text_width / 2;
+                    pos.X = boxLeft + text_start;
                     pos.Y += 2;
                     g.DrawString(datstr, m_graph.AxislFont, m_Sbrush_coder_White, pos);
                 }
@@ -2079,9 +2079,9 @@ namespace LinearGradientButtonLib
             bool bbreakstop = false, b1 = false;
             bool bl;
             int value = 0;
-            int value_2 = 0;
-            int value_3 = 0;
-            int value_4 = 0;
+            int fieldBits = 0;
+            int fieldStuffBits = 0;
+            int fieldBitsRead = 0;
             int tempcntT;
             int tsdatacompresscount = tsdatacompress.Count;
             // A frame may start at any unowned 0 run that is followed by an unowned nonzero run.
@@ -2107,8 +2107,8 @@ namespace LinearGradientButtonLib
                         bool bsolve_can1 = false;
                         CAN_RESULT_1 temp = new CAN_RESULT_1();
                         tempcntT = cnt;
-                        int temp_1 = 0;
-                        int temp_2 = 0;
+                        int dataByte = 0;
+                        int dataByteBits = 0;
                         int bitFilltmp = 0;
 
                         bbreakstop = false;
@@ -2142,13 +2142,13 @@ namespace LinearGradientButtonLib
                         #endregion
                         // Field machine. value is the current field: 0 SOF, 1 identifier, 2 RTR, 3
                         // IDE, 4 r0, 5 DLC, 6 data, 7 CRC, 8 CRC delimiter, 9 ACK slot, 10 ACK
-                        // delimiter. value_2 is the bit count the field needs, value_4 the bits
-                        // taken so far, and value_3 the stuff bits dropped inside the field. All
-                        // four are reset whenever a field completes.
+                        // delimiter. fieldBits is the bit count the field needs, fieldBitsRead the
+                        // bits taken so far, and fieldStuffBits the stuff bits dropped inside the
+                        // field. All four are reset whenever a field completes.
                         value = 0;
-                        value_2 = 1;
-                        value_4 = 0;
-                        value_3 = 0;
+                        fieldBits = 1;
+                        fieldBitsRead = 0;
+                        fieldStuffBits = 0;
                         for (tempcnt = tempcntT; tempcnt < tsdatacompresscount; tempcnt++)
                         {
                             var item = tsdatacompress[tempcnt];
@@ -2161,8 +2161,9 @@ namespace LinearGradientButtonLib
                             bitFilltmp = 0;
                             // A flagged run's first bit is a stuff bit and is not fed to the field
                             // machine. A one-bit flagged run is skipped whole. A longer one starts
-                            // bitFilltmp at 1 so only its remaining bits are read, and value_3
-                            // counts the dropped bit so the field's estimated end still covers it.
+                            // bitFilltmp at 1 so only its remaining bits are read, and
+                            // fieldStuffBits counts the dropped bit so the field's estimated end
+                            // still covers it.
                             if (b1 && item.BitFill)
                             {
                                 if (1 == item.BitWidth)
@@ -2170,7 +2171,7 @@ namespace LinearGradientButtonLib
                                     continue;
                                 }
                                 bitFilltmp = 1;
-                                value_3++;
+                                fieldStuffBits++;
                             }
                             bbreakstop = false;
                             // One pass per bit in the run, so a run of BitWidth 3 feeds three bits
@@ -2191,7 +2192,7 @@ namespace LinearGradientButtonLib
                                             // SOF begins at the start run's first sample.
                                             temp.s_start = item.dis_s;
                                             temp.s_val = 0;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.s_end = item.dis_e;
@@ -2201,12 +2202,12 @@ namespace LinearGradientButtonLib
                                                 // The SOF run also holds later dominant bits, so its
                                                 // end is estimated: start + 1 × nbitwidth, for
                                                 // example 40 + 8 = 48.
-                                                temp.s_end = temp.s_start + (value_4 + value_3) * nbitwidth;
+                                                temp.s_end = temp.s_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 11;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 11;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.identify_start = temp.s_end;
                                         }
 
@@ -2216,8 +2217,8 @@ namespace LinearGradientButtonLib
                                         // bits in all.
                                         temp.identify_val <<= 1;
                                         temp.identify_val |= item.data;
-                                        value_4++;
-                                        if (value_4 == value_2)
+                                        fieldBitsRead++;
+                                        if (fieldBitsRead == fieldBits)
                                         {
                                             // A field ends at the run's dis_e only when its last
                                             // bit is also the run's last bit (bitFilltmp + 1 ==
@@ -2232,12 +2233,12 @@ namespace LinearGradientButtonLib
                                             }
                                             else
                                             {
-                                                temp.identify_end = temp.identify_start + (value_4 + value_3) * nbitwidth;
+                                                temp.identify_end = temp.identify_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_rtr_start = temp.identify_end;
                                         }
                                         break;
@@ -2253,19 +2254,19 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.std_rtr_val = 0;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.std_rtr_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.std_rtr_end = temp.std_rtr_start + (value_4 + value_3) * nbitwidth;
+                                                temp.std_rtr_end = temp.std_rtr_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_ide_start = temp.std_rtr_end;
                                         }
                                         break;
@@ -2279,19 +2280,19 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.std_ide_val = 0;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.std_ide_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.std_ide_end = temp.std_ide_start + (value_4 + value_3) * nbitwidth;
+                                                temp.std_ide_end = temp.std_ide_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_r0_statrt = temp.std_ide_end;
                                         }
                                         break;
@@ -2303,19 +2304,19 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.std_r0_val = 0;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.std_r0_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.std_r0_end = temp.std_r0_statrt + (value_4 + value_3) * nbitwidth;
+                                                temp.std_r0_end = temp.std_r0_statrt + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 4;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 4;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_dlc_start = temp.std_r0_end;
                                         }
                                         break;
@@ -2323,8 +2324,8 @@ namespace LinearGradientButtonLib
                                         // Length code: 4 bits, most significant first.
                                         temp.std_dlc_val <<= 1;
                                         temp.std_dlc_val |= item.data;
-                                        value_4++;
-                                        if (value_4 == value_2)
+                                        fieldBitsRead++;
+                                        if (fieldBitsRead == fieldBits)
                                         {
                                             if (bitFilltmp + 1 == item.BitWidth)
                                             {
@@ -2332,16 +2333,16 @@ namespace LinearGradientButtonLib
                                             }
                                             else
                                             {
-                                                temp.std_dlc_end = temp.std_dlc_start + (value_4 + value_3) * nbitwidth;
+                                                temp.std_dlc_end = temp.std_dlc_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
                                             // The data length is DLC × 8 bits, and DLC 9 to 15 mean
                                             // 8 bytes as in classical CAN: DLC 8 to 15 give 64 bits.
-                                            value_2 = Math.Min(temp.std_dlc_val, 8) * 8;
-                                            temp_1 = 0;
-                                            temp_2 = 0;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = Math.Min(temp.std_dlc_val, 8) * 8;
+                                            dataByte = 0;
+                                            dataByteBits = 0;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.data_start = temp.std_dlc_end;
                                         }
 
@@ -2360,15 +2361,15 @@ namespace LinearGradientButtonLib
                                                 // Bytes are assembled most significant bit first,
                                                 // and every eighth bit appends one byte to data_val.
                                                 // For example, bits 0,0,0,1,0,0,1,0 give 0x12.
-                                                temp_1 = temp_1 << 1 | item.data;
-                                                temp_2++;
-                                                if (temp_2.Equals(8))
+                                                dataByte = dataByte << 1 | item.data;
+                                                dataByteBits++;
+                                                if (dataByteBits.Equals(8))
                                                 {
-                                                    temp.data_val.Add(temp_1);
-                                                    temp_1 = temp_2 = 0;
+                                                    temp.data_val.Add(dataByte);
+                                                    dataByte = dataByteBits = 0;
                                                 }
-                                                value_4++;
-                                                if (value_4 == value_2)
+                                                fieldBitsRead++;
+                                                if (fieldBitsRead == fieldBits)
                                                 {
                                                     if (bitFilltmp + 1 == item.BitWidth)
                                                     {
@@ -2376,13 +2377,13 @@ namespace LinearGradientButtonLib
                                                     }
                                                     else
                                                     {
-                                                        temp.data_end = temp.data_start + (value_4 + value_3) * nbitwidth;
+                                                        temp.data_end = temp.data_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
                                                     // The 15-bit CRC sequence comes next.
-                                                    value_2 = 15;
-                                                    value_4 = 0;
-                                                    value_3 = 0;
+                                                    fieldBits = 15;
+                                                    fieldBitsRead = 0;
+                                                    fieldStuffBits = 0;
                                                     temp.crcSequence_start = temp.data_end;
                                                 }
                                             }
@@ -2392,8 +2393,8 @@ namespace LinearGradientButtonLib
                                         {
                                             temp.crcSequence_val <<= 1;
                                             temp.crcSequence_val |= item.data;
-                                            value_4++;
-                                            if (value_4 == value_2)
+                                            fieldBitsRead++;
+                                            if (fieldBitsRead == fieldBits)
                                             {
                                                 if (bitFilltmp + 1 == item.BitWidth)
                                                 {
@@ -2401,12 +2402,12 @@ namespace LinearGradientButtonLib
                                                 }
                                                 else
                                                 {
-                                                    temp.crcSequence_end = temp.crcSequence_start + (value_4 + value_3) * nbitwidth;
+                                                    temp.crcSequence_end = temp.crcSequence_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                value_4 = 0;
-                                                value_3 = 0;
+                                                fieldBits = 1;
+                                                fieldBitsRead = 0;
+                                                fieldStuffBits = 0;
                                                 temp.crcBorder_start = temp.crcSequence_end;
                                             }
                                         }
@@ -2421,23 +2422,23 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.crcBorder_val = 1;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.crcBorder_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.crcBorder_end = temp.crcBorder_start + (value_4 + value_3) * nbitwidth;
+                                                temp.crcBorder_end = temp.crcBorder_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             // Stuffing does not apply after the CRC delimiter, so
                                             // from here BitFill flags are ignored and every bit of
                                             // a run is read.
                                             b1 = false;
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.ackSlot_start = temp.crcBorder_end;
                                         }
 
@@ -2446,19 +2447,19 @@ namespace LinearGradientButtonLib
                                         // Any level is accepted in the ACK slot, and it is stored
                                         // as read.
                                         temp.ackSlot_val = item.data;
-                                        value_4++;
+                                        fieldBitsRead++;
                                         if (1 == item.BitWidth)
                                         {
                                             temp.ackSlot_end = item.dis_e;
                                         }
                                         else
                                         {
-                                            temp.ackSlot_end = temp.ackSlot_start + (value_4 + value_3) * nbitwidth; ;
+                                            temp.ackSlot_end = temp.ackSlot_start + (fieldBitsRead + fieldStuffBits) * nbitwidth; ;
                                         }
                                         value++;
-                                        value_2 = 1;
-                                        value_4 = 0;
-                                        value_3 = 0;
+                                        fieldBits = 1;
+                                        fieldBitsRead = 0;
+                                        fieldStuffBits = 0;
                                         temp.ackBorder_start = temp.ackSlot_end;
                                         break;
                                     case 10:
@@ -2470,14 +2471,14 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.ackBorder_val = 1;
-                                                value_4++;
+                                                fieldBitsRead++;
                                                 if (1 == item.BitWidth)
                                                 {
                                                     temp.ackBorder_end = item.dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ackBorder_end = temp.ackBorder_start + (value_4 + value_3) * nbitwidth;
+                                                    temp.ackBorder_end = temp.ackBorder_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                                 }
                                                 temp.eof_start = temp.ackBorder_end;
                                                 // The frame is accepted only if this recessive run
@@ -2547,16 +2548,16 @@ namespace LinearGradientButtonLib
                         // rebuilt because the failed attempt cleared them. States: 0 SOF, 1 base
                         // identifier (11 bits), 2 SRR = 1, 3 IDE = 1, 4 identifier extension (18
                         // bits), 5 RTR = 0, 6 r1 = 0, 7 r0 = 0, 8 DLC, 9 data, 10 CRC (15 bits),
-                        // 11 CRC delimiter, 12 ACK slot, 13 ACK delimiter. _4_temp_2 and _4_temp_1
-                        // play the roles of value_4 and value_3.
+                        // 11 CRC delimiter, 12 ACK slot, 13 ACK delimiter. extFieldBitsRead and
+                        // extFieldStuffBits play the roles of fieldBitsRead and fieldStuffBits.
                         if (!bsolve_can1)
                         {
                             int mincnt = cnt;
                             int temp_val_1 = 0;
-                            int _4_temp = 0;
-                            int _4_temp_1 = 0;
-                            int _4_temp_2 = 0;
-                            int _0_temp = 0;
+                            int extDataByte = 0;
+                            int extFieldStuffBits = 0;
+                            int extFieldBitsRead = 0;
+                            int extDataByteBits = 0;
                             bool bbreakstop_ = false;
                             bool bl_ = true;
                             bool bl__ = false;
@@ -2583,9 +2584,9 @@ namespace LinearGradientButtonLib
 
                             #endregion
                             value = 0;
-                            value_2 = 1;
-                            _4_temp_2 = 0;
-                            _4_temp_1 = 0;
+                            fieldBits = 1;
+                            extFieldBitsRead = 0;
+                            extFieldStuffBits = 0;
                             for (tempcnt = mincnt; tempcnt < tsdatacompresscount; tempcnt++)
                             {
                                 if (tsdatacompress[tempcnt].IsOwner)
@@ -2601,7 +2602,7 @@ namespace LinearGradientButtonLib
                                         continue;
                                     }
                                     temp_val_1 = 1;
-                                    _4_temp_1++;
+                                    extFieldStuffBits++;
                                 }
                                 bbreakstop_ = false;
                                 do
@@ -2617,27 +2618,27 @@ namespace LinearGradientButtonLib
                                             {
                                                 temp.s_start = tsdatacompress[tempcnt].dis_s;
                                                 temp.s_val = 0;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.s_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.s_end = temp.s_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.s_end = temp.s_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 11;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 11;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.identify_start = temp.s_end;
                                             }
                                             break;
                                         case 1:
                                             temp.identify_val <<= 1;
                                             temp.identify_val |= tsdatacompress[tempcnt].data;
-                                            _4_temp_2++;
-                                            if (_4_temp_2 == value_2)
+                                            extFieldBitsRead++;
+                                            if (extFieldBitsRead == fieldBits)
                                             {
                                                 if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
@@ -2645,12 +2646,12 @@ namespace LinearGradientButtonLib
                                                 }
                                                 else
                                                 {
-                                                    temp.identify_end = temp.identify_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.identify_end = temp.identify_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ext_srr_start = temp.identify_end;
                                             }
                                             break;
@@ -2662,19 +2663,19 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.ext_srr_val = 1;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.ext_srr_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_srr_end = temp.ext_srr_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ext_srr_end = temp.ext_srr_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ext_ide_start = temp.ext_srr_end;
                                             }
                                             break;
@@ -2686,28 +2687,28 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.ext_ide_val = 1;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.ext_ide_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_ide_end = temp.ext_ide_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ext_ide_end = temp.ext_ide_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
                                                 // The 18 identifier extension bits come next.
-                                                value_2 = 18;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 18;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ext_id_entify_start = temp.ext_ide_end;
                                             }
                                             break;
                                         case 4:
                                             temp.ext_id_entify_val <<= 1;
                                             temp.ext_id_entify_val |= tsdatacompress[tempcnt].data;
-                                            _4_temp_2++;
-                                            if (_4_temp_2 == value_2)
+                                            extFieldBitsRead++;
+                                            if (extFieldBitsRead == fieldBits)
                                             {
                                                 if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
@@ -2715,12 +2716,12 @@ namespace LinearGradientButtonLib
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_id_entify_end = temp.ext_id_entify_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ext_id_entify_end = temp.ext_id_entify_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ext_rtr_start = temp.ext_id_entify_end;
                                             }
                                             break;
@@ -2732,19 +2733,19 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.ext_rtr_val = 0;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.ext_rtr_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_rtr_end = temp.ext_rtr_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ext_rtr_end = temp.ext_rtr_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ext_r1_start = temp.ext_rtr_end;
                                             }
                                             break;
@@ -2756,19 +2757,19 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.ext_r1_val = 0;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.ext_r1_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_r1_end = temp.ext_r1_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ext_r1_end = temp.ext_r1_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ext_r0_statrt = temp.ext_r1_end;
                                             }
                                             break;
@@ -2780,27 +2781,27 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.ext_r0_val = 0;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.ext_r0_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_r0_end = temp.ext_r0_statrt + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ext_r0_end = temp.ext_r0_statrt + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 4;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 4;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ext_dlc_start = temp.ext_r0_end;
                                             }
                                             break;
                                         case 8:
                                             temp.ext_dlc_val <<= 1;
                                             temp.ext_dlc_val |= tsdatacompress[tempcnt].data;
-                                            _4_temp_2++;
-                                            if (_4_temp_2 == value_2)
+                                            extFieldBitsRead++;
+                                            if (extFieldBitsRead == fieldBits)
                                             {
                                                 if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
@@ -2808,13 +2809,13 @@ namespace LinearGradientButtonLib
                                                 }
                                                 else
                                                 {
-                                                    temp.ext_dlc_end = temp.ext_dlc_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ext_dlc_end = temp.ext_dlc_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = Math.Min(temp.ext_dlc_val, 8) * 8;
-                                                _4_temp = _0_temp = 0;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = Math.Min(temp.ext_dlc_val, 8) * 8;
+                                                extDataByte = extDataByteBits = 0;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.data_start = temp.ext_dlc_end;
                                             }
                                             break;
@@ -2827,15 +2828,15 @@ namespace LinearGradientButtonLib
                                             }
                                             else
                                             {
-                                                _4_temp = _4_temp << 1 | tsdatacompress[tempcnt].data;
-                                                _0_temp++;
-                                                if (_0_temp.Equals(8))
+                                                extDataByte = extDataByte << 1 | tsdatacompress[tempcnt].data;
+                                                extDataByteBits++;
+                                                if (extDataByteBits.Equals(8))
                                                 {
-                                                    temp.data_val.Add(_4_temp);
-                                                    _4_temp = _0_temp = 0;
+                                                    temp.data_val.Add(extDataByte);
+                                                    extDataByte = extDataByteBits = 0;
                                                 }
-                                                _4_temp_2++;
-                                                if (_4_temp_2 == value_2)
+                                                extFieldBitsRead++;
+                                                if (extFieldBitsRead == fieldBits)
                                                 {
                                                     if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
@@ -2843,12 +2844,12 @@ namespace LinearGradientButtonLib
                                                     }
                                                     else
                                                     {
-                                                        temp.data_end = temp.data_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.data_end = temp.data_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 15;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 15;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.crcSequence_start = temp.data_end;
                                                 }
                                             }
@@ -2856,8 +2857,8 @@ namespace LinearGradientButtonLib
                                         case 10:
                                             temp.crcSequence_val <<= 1;
                                             temp.crcSequence_val |= tsdatacompress[tempcnt].data;
-                                            _4_temp_2++;
-                                            if (_4_temp_2 == value_2)
+                                            extFieldBitsRead++;
+                                            if (extFieldBitsRead == fieldBits)
                                             {
                                                 if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
@@ -2865,12 +2866,12 @@ namespace LinearGradientButtonLib
                                                 }
                                                 else
                                                 {
-                                                    temp.crcSequence_end = temp.crcSequence_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.crcSequence_end = temp.crcSequence_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.crcBorder_start = temp.crcSequence_end;
                                             }
                                             break;
@@ -2883,39 +2884,39 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.crcBorder_val = 1;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.crcBorder_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.crcBorder_end = temp.crcBorder_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.crcBorder_end = temp.crcBorder_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 bl_ = false;
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ackSlot_start = temp.crcBorder_end;
                                             }
                                             break;
                                         case 12:
 
                                             temp.ackSlot_val = tsdatacompress[tempcnt].data;
-                                            _4_temp_2++;
+                                            extFieldBitsRead++;
                                             if (1 == tsdatacompress[tempcnt].BitWidth)
                                             {
                                                 temp.ackSlot_end = tsdatacompress[tempcnt].dis_e;
                                             }
                                             else
                                             {
-                                                temp.ackSlot_end = temp.ackSlot_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                temp.ackSlot_end = temp.ackSlot_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 1;
-                                            _4_temp_2 = 0;
-                                            _4_temp_1 = 0;
+                                            fieldBits = 1;
+                                            extFieldBitsRead = 0;
+                                            extFieldStuffBits = 0;
                                             temp.ackBorder_start = temp.ackSlot_end;
                                             break;
                                         case 13:
@@ -2927,14 +2928,14 @@ namespace LinearGradientButtonLib
                                             else
                                             {
                                                 temp.ackBorder_val = 1;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.ackBorder_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ackBorder_end = temp.ackBorder_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ackBorder_end = temp.ackBorder_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 // As in the standard path above, the frame is
                                                 // accepted only if at least seven recessive bits
@@ -3014,9 +3015,9 @@ namespace LinearGradientButtonLib
             bool bbreakstop = false, b1 = true;
             bool bl;
             int value = 0;
-            int value_2 = 0;
-            int value_3 = 0;
-            int value_4 = 0;
+            int fieldBits = 0;
+            int fieldStuffBits = 0;
+            int fieldBitsRead = 0;
             int tempcntT;
             int tsdatacompresscount = tsdatacompress.Count;
             for (int cnt = 0; cnt < tsdatacompresscount; cnt++)
@@ -3037,7 +3038,7 @@ namespace LinearGradientButtonLib
                         bool bsolve_can1 = false;
                         CAN_RESULT_2 temp = new CAN_RESULT_2();
                         value = 0;
-                        value_2 = 1;
+                        fieldBits = 1;
                         tempcntT = cnt;
                         int bitFilltmp = 0;
 
@@ -3064,9 +3065,9 @@ namespace LinearGradientButtonLib
                         }
                         #endregion
                         value = 0;
-                        value_2 = 1;
-                        value_4 = 0;
-                        value_3 = 0;
+                        fieldBits = 1;
+                        fieldBitsRead = 0;
+                        fieldStuffBits = 0;
                         for (tempcnt = tempcntT; tempcnt < tsdatacompresscount; tempcnt++)
                         {
                             var item = tsdatacompress[tempcnt];
@@ -3083,7 +3084,7 @@ namespace LinearGradientButtonLib
                                     continue;
                                 }
                                 bitFilltmp = 1;
-                                value_3++;
+                                fieldStuffBits++;
                             }
                             bbreakstop = false;
                             do
@@ -3101,19 +3102,19 @@ namespace LinearGradientButtonLib
                                         {
                                             temp.s_start = item.dis_s;
                                             temp.s_val = 0;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.s_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.s_end = temp.s_start + (value_4 + value_3) * nbitwidth;
+                                                temp.s_end = temp.s_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 11;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 11;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.identify_start = temp.s_end;
                                         }
 
@@ -3121,8 +3122,8 @@ namespace LinearGradientButtonLib
                                     case 1:
                                         temp.identify_val <<= 1;
                                         temp.identify_val |= item.data;
-                                        value_4++;
-                                        if (value_4 == value_2)
+                                        fieldBitsRead++;
+                                        if (fieldBitsRead == fieldBits)
                                         {
                                             if (bitFilltmp + 1 == item.BitWidth)
                                             {
@@ -3130,12 +3131,12 @@ namespace LinearGradientButtonLib
                                             }
                                             else
                                             {
-                                                temp.identify_end = temp.identify_start + (value_4 + value_3) * nbitwidth;
+                                                temp.identify_end = temp.identify_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_rtr_start = temp.identify_end;
                                         }
                                         break;
@@ -3149,19 +3150,19 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.std_rtr_val = 1;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.std_rtr_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.std_rtr_end = temp.std_rtr_start + (value_4 + value_3) * nbitwidth;
+                                                temp.std_rtr_end = temp.std_rtr_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_ide_start = temp.std_rtr_end;
                                         }
                                         break;
@@ -3173,19 +3174,19 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.std_ide_val = 0;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.std_ide_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.std_ide_end = temp.std_ide_start + (value_4 + value_3) * nbitwidth;
+                                                temp.std_ide_end = temp.std_ide_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_r0_statrt = temp.std_ide_end;
                                         }
                                         break;
@@ -3197,27 +3198,27 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.std_r0_val = 0;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.std_r0_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.std_r0_end = temp.std_r0_statrt + (value_4 + value_3) * nbitwidth;
+                                                temp.std_r0_end = temp.std_r0_statrt + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             value++;
-                                            value_2 = 4;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 4;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.std_dlc_start = temp.std_r0_end;
                                         }
                                         break;
                                     case 5:
                                         temp.std_dlc_val <<= 1;
                                         temp.std_dlc_val |= item.data;
-                                        value_4++;
-                                        if (value_4 == value_2)
+                                        fieldBitsRead++;
+                                        if (fieldBitsRead == fieldBits)
                                         {
                                             if (bitFilltmp + 1 == item.BitWidth)
                                             {
@@ -3225,15 +3226,15 @@ namespace LinearGradientButtonLib
                                             }
                                             else
                                             {
-                                                temp.std_dlc_end = temp.std_dlc_start + (value_4 + value_3) * nbitwidth;
+                                                temp.std_dlc_end = temp.std_dlc_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             // A remote frame carries no data field, so the machine
                                             // skips to state 7 and the 15 CRC bits follow the
                                             // length bits directly.
                                             value = 7;
-                                            value_2 = 15;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 15;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.crcSequence_start = temp.std_dlc_end;
                                         }
 
@@ -3242,8 +3243,8 @@ namespace LinearGradientButtonLib
                                         {
                                             temp.crcSequence_val <<= 1;
                                             temp.crcSequence_val |= item.data;
-                                            value_4++;
-                                            if (value_4 == value_2)
+                                            fieldBitsRead++;
+                                            if (fieldBitsRead == fieldBits)
                                             {
                                                 if (bitFilltmp + 1 == item.BitWidth)
                                                 {
@@ -3251,12 +3252,12 @@ namespace LinearGradientButtonLib
                                                 }
                                                 else
                                                 {
-                                                    temp.crcSequence_end = temp.crcSequence_start + (value_4 + value_3) * nbitwidth;
+                                                    temp.crcSequence_end = temp.crcSequence_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                value_4 = 0;
-                                                value_3 = 0;
+                                                fieldBits = 1;
+                                                fieldBitsRead = 0;
+                                                fieldStuffBits = 0;
                                                 temp.crcBorder_start = temp.crcSequence_end;
                                             }
                                         }
@@ -3270,20 +3271,20 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.crcBorder_val = 1;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.crcBorder_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.crcBorder_end = temp.crcBorder_start + (value_4 + value_3) * nbitwidth;
+                                                temp.crcBorder_end = temp.crcBorder_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             b1 = false;
                                             value++;
-                                            value_2 = 1;
-                                            value_4 = 0;
-                                            value_3 = 0;
+                                            fieldBits = 1;
+                                            fieldBitsRead = 0;
+                                            fieldStuffBits = 0;
                                             temp.ackSlot_start = temp.crcBorder_end;
                                         }
 
@@ -3291,19 +3292,19 @@ namespace LinearGradientButtonLib
                                     case 9:
 
                                         temp.ackSlot_val = item.data;
-                                        value_4++;
+                                        fieldBitsRead++;
                                         if (1 == item.BitWidth)
                                         {
                                             temp.ackSlot_end = item.dis_e;
                                         }
                                         else
                                         {
-                                            temp.ackSlot_end = temp.ackSlot_start + (value_4 + value_3) * nbitwidth; ;
+                                            temp.ackSlot_end = temp.ackSlot_start + (fieldBitsRead + fieldStuffBits) * nbitwidth; ;
                                         }
                                         value++;
-                                        value_2 = 1;
-                                        value_4 = 0;
-                                        value_3 = 0;
+                                        fieldBits = 1;
+                                        fieldBitsRead = 0;
+                                        fieldStuffBits = 0;
                                         temp.ackBorder_start = temp.ackSlot_end;
                                         break;
                                     case 10:
@@ -3315,14 +3316,14 @@ namespace LinearGradientButtonLib
                                         else
                                         {
                                             temp.ackBorder_val = 1;
-                                            value_4++;
+                                            fieldBitsRead++;
                                             if (1 == item.BitWidth)
                                             {
                                                 temp.ackBorder_end = item.dis_e;
                                             }
                                             else
                                             {
-                                                temp.ackBorder_end = temp.ackBorder_start + (value_4 + value_3) * nbitwidth;
+                                                temp.ackBorder_end = temp.ackBorder_start + (fieldBitsRead + fieldStuffBits) * nbitwidth;
                                             }
                                             temp.eof_start = temp.ackBorder_end;
                                             // The same seven-bit recessive tail test as in
@@ -3377,8 +3378,8 @@ namespace LinearGradientButtonLib
                             {
                                 int mincnt = cnt;
                                 int temp_val_1 = 0;
-                                int _4_temp_1 = 0;
-                                int _4_temp_2 = 0;
+                                int extFieldStuffBits = 0;
+                                int extFieldBitsRead = 0;
                                 bool bbreakstop_ = false;
                                 bool bl_ = true;
                                 bool bl__ = false;
@@ -3405,9 +3406,9 @@ namespace LinearGradientButtonLib
 
                                 #endregion
                                 value = 0;
-                                value_2 = 1;
-                                _4_temp_2 = 0;
-                                _4_temp_1 = 0;
+                                fieldBits = 1;
+                                extFieldBitsRead = 0;
+                                extFieldStuffBits = 0;
                                 for (tempcnt = mincnt; tempcnt < tsdatacompresscount; tempcnt++)
                                 {
                                     if (tsdatacompress[tempcnt].IsOwner)
@@ -3423,7 +3424,7 @@ namespace LinearGradientButtonLib
                                             continue;
                                         }
                                         temp_val_1 = 1;
-                                        _4_temp_1++;
+                                        extFieldStuffBits++;
                                     }
                                     bbreakstop_ = false;
                                     do
@@ -3439,27 +3440,27 @@ namespace LinearGradientButtonLib
                                                 {
                                                     temp.s_start = tsdatacompress[tempcnt].dis_s;
                                                     temp.s_val = 0;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.s_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.s_end = temp.s_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.s_end = temp.s_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 11;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 11;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.identify_start = temp.s_end;
                                                 }
                                                 break;
                                             case 1:
                                                 temp.identify_val <<= 1;
                                                 temp.identify_val |= tsdatacompress[tempcnt].data;
-                                                _4_temp_2++;
-                                                if (_4_temp_2 == value_2)
+                                                extFieldBitsRead++;
+                                                if (extFieldBitsRead == fieldBits)
                                                 {
                                                     if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
@@ -3467,12 +3468,12 @@ namespace LinearGradientButtonLib
                                                     }
                                                     else
                                                     {
-                                                        temp.identify_end = temp.identify_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.identify_end = temp.identify_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 1;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 1;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ext_srr_start = temp.identify_end;
                                                 }
                                                 break;
@@ -3484,19 +3485,19 @@ namespace LinearGradientButtonLib
                                                 else
                                                 {
                                                     temp.ext_srr_val = 1;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.ext_srr_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.ext_srr_end = temp.ext_srr_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ext_srr_end = temp.ext_srr_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 1;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 1;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ext_ide_start = temp.ext_srr_end;
                                                 }
                                                 break;
@@ -3508,27 +3509,27 @@ namespace LinearGradientButtonLib
                                                 else
                                                 {
                                                     temp.ext_ide_val = 1;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.ext_ide_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.ext_ide_end = temp.ext_ide_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ext_ide_end = temp.ext_ide_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 18;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 18;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ext_id_entify_start = temp.ext_ide_end;
                                                 }
                                                 break;
                                             case 4:
                                                 temp.ext_id_entify_val <<= 1;
                                                 temp.ext_id_entify_val |= tsdatacompress[tempcnt].data;
-                                                _4_temp_2++;
-                                                if (_4_temp_2 == value_2)
+                                                extFieldBitsRead++;
+                                                if (extFieldBitsRead == fieldBits)
                                                 {
                                                     if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
@@ -3536,12 +3537,12 @@ namespace LinearGradientButtonLib
                                                     }
                                                     else
                                                     {
-                                                        temp.ext_id_entify_end = temp.ext_id_entify_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ext_id_entify_end = temp.ext_id_entify_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 1;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 1;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ext_rtr_start = temp.ext_id_entify_end;
                                                 }
                                                 break;
@@ -3555,19 +3556,19 @@ namespace LinearGradientButtonLib
                                                 else
                                                 {
                                                     temp.ext_rtr_val = 1;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.ext_rtr_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.ext_rtr_end = temp.ext_rtr_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ext_rtr_end = temp.ext_rtr_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 1;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 1;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ext_r1_start = temp.ext_rtr_end;
                                                 }
                                                 break;
@@ -3579,19 +3580,19 @@ namespace LinearGradientButtonLib
                                                 else
                                                 {
                                                     temp.ext_r1_val = 0;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.ext_r1_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.ext_r1_end = temp.ext_r1_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ext_r1_end = temp.ext_r1_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 1;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 1;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ext_r0_statrt = temp.ext_r1_end;
                                                 }
                                                 break;
@@ -3603,27 +3604,27 @@ namespace LinearGradientButtonLib
                                                 else
                                                 {
                                                     temp.ext_r0_val = 0;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.ext_r0_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.ext_r0_end = temp.ext_r0_statrt + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ext_r0_end = temp.ext_r0_statrt + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 4;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 4;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ext_dlc_start = temp.ext_r0_end;
                                                 }
                                                 break;
                                             case 8:
                                                 temp.ext_dlc_val <<= 1;
                                                 temp.ext_dlc_val |= tsdatacompress[tempcnt].data;
-                                                _4_temp_2++;
-                                                if (_4_temp_2 == value_2)
+                                                extFieldBitsRead++;
+                                                if (extFieldBitsRead == fieldBits)
                                                 {
                                                     if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
@@ -3631,14 +3632,14 @@ namespace LinearGradientButtonLib
                                                     }
                                                     else
                                                     {
-                                                        temp.ext_dlc_end = temp.ext_dlc_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ext_dlc_end = temp.ext_dlc_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     // The extended remote frame likewise jumps from DLC
                                                     // to state 10 (CRC), with no data bits.
                                                     value = 10;
-                                                    value_2 = 15;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 15;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.crcSequence_start = temp.ext_dlc_end;
                                                 }
 
@@ -3646,8 +3647,8 @@ namespace LinearGradientButtonLib
                                             case 10:
                                                 temp.crcSequence_val <<= 1;
                                                 temp.crcSequence_val |= tsdatacompress[tempcnt].data;
-                                                _4_temp_2++;
-                                                if (_4_temp_2 == value_2)
+                                                extFieldBitsRead++;
+                                                if (extFieldBitsRead == fieldBits)
                                                 {
                                                     if (temp_val_1 + 1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
@@ -3655,12 +3656,12 @@ namespace LinearGradientButtonLib
                                                     }
                                                     else
                                                     {
-                                                        temp.crcSequence_end = temp.crcSequence_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.crcSequence_end = temp.crcSequence_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     value++;
-                                                    value_2 = 1;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 1;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.crcBorder_start = temp.crcSequence_end;
                                                 }
 
@@ -3674,38 +3675,38 @@ namespace LinearGradientButtonLib
                                                 else
                                                 {
                                                     temp.crcBorder_val = 1;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.crcBorder_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.crcBorder_end = temp.crcBorder_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.crcBorder_end = temp.crcBorder_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     bl_ = false;
                                                     value++;
-                                                    value_2 = 1;
-                                                    _4_temp_2 = 0;
-                                                    _4_temp_1 = 0;
+                                                    fieldBits = 1;
+                                                    extFieldBitsRead = 0;
+                                                    extFieldStuffBits = 0;
                                                     temp.ackSlot_start = temp.crcBorder_end;
                                                 }
                                                 break;
                                             case 12:
                                                 temp.ackSlot_val = tsdatacompress[tempcnt].data;
-                                                _4_temp_2++;
+                                                extFieldBitsRead++;
                                                 if (1 == tsdatacompress[tempcnt].BitWidth)
                                                 {
                                                     temp.ackSlot_end = tsdatacompress[tempcnt].dis_e;
                                                 }
                                                 else
                                                 {
-                                                    temp.ackSlot_end = temp.ackSlot_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                    temp.ackSlot_end = temp.ackSlot_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                 }
                                                 value++;
-                                                value_2 = 1;
-                                                _4_temp_2 = 0;
-                                                _4_temp_1 = 0;
+                                                fieldBits = 1;
+                                                extFieldBitsRead = 0;
+                                                extFieldStuffBits = 0;
                                                 temp.ackBorder_start = temp.ackSlot_end;
                                                 break;
                                             case 13:
@@ -3716,14 +3717,14 @@ namespace LinearGradientButtonLib
                                                 else
                                                 {
                                                     temp.ackBorder_val = 1;
-                                                    _4_temp_2++;
+                                                    extFieldBitsRead++;
                                                     if (1 == tsdatacompress[tempcnt].BitWidth)
                                                     {
                                                         temp.ackBorder_end = tsdatacompress[tempcnt].dis_e;
                                                     }
                                                     else
                                                     {
-                                                        temp.ackBorder_end = temp.ackBorder_start + (_4_temp_2 + _4_temp_1) * nbitwidth;
+                                                        temp.ackBorder_end = temp.ackBorder_start + (extFieldBitsRead + extFieldStuffBits) * nbitwidth;
                                                     }
                                                     temp.eof_start = temp.ackBorder_end;
                                                     // Extended remote frames also need at least seven

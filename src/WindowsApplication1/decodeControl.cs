@@ -272,30 +272,30 @@ namespace WindowsApplication1
 
             // Channel 1 scale divided by 255. For example, g_scale 1, g_CurrentScale_ch0 1 and
             // probe 10 give 10 / 255, about 0.0392.
-            double params_1 = globleVariables.g_scale * globleVariables.g_CurrentScale_ch0 * c.m_ch1ProbeX / 255d;
+            double scaleA = globleVariables.g_scale * globleVariables.g_CurrentScale_ch0 * c.m_ch1ProbeX / 255d;
             // Channel 2 also multiplies by m_ch2_cProbeX and m_ch2_dProbeX. For example, 1 * 1 *
             // 10 * (1 * 1) / 255 is about 0.0392.
-            double params_2 = globleVariables.g_scale2 * globleVariables.g_CurrentScale_ch1 * c.m_ch2ProbeX * (c.m_ch2_cProbeX * c.m_ch2_dProbeX) / 255d;
+            double scaleB = globleVariables.g_scale2 * globleVariables.g_CurrentScale_ch1 * c.m_ch2ProbeX * (c.m_ch2_cProbeX * c.m_ch2_dProbeX) / 255d;
 
-            double params_4;
+            double triggerVoltage;
 
             // 1.8 for UART, I2C and any other type; 0 only for CAN. The float literal widens to
             // about 1.7999999523 as a double.
             if (iCurrentDecoceType == 1)
-                params_4 = 1.8f;
+                triggerVoltage = 1.8f;
             else if (iCurrentDecoceType == 2)
-                params_4 = 0;
+                triggerVoltage = 0;
             else
-                params_4 = 1.8f;
+                triggerVoltage = 1.8f;
 
             // Argument order: channel 1 scale, channel 2 scale, channel 0 zero bias, channel 1
-            // zero bias, then the type value.
+            // zero bias, then the trigger voltage.
             c.GraphView.setdecoderPubparams
-                (params_1,
-                 params_2,
+                (scaleA,
+                 scaleB,
                  globleVariables.g_VbiasZero0,
                  globleVariables.g_VbiasZero1,
-                 params_4);
+                 triggerVoltage);
         }
         #endregion
 
