@@ -184,15 +184,15 @@ namespace WindowsApplication1
                 globleVariables.m_numFFT4Dispaly = 1024;
                 globleVariables.m_Lfft = 10;
 
-                globleVariables.wFFT4Dispaly = 2.0 * 3.1415926 / globleVariables.m_numFFT4Dispaly;
+                globleVariables.wFFT4Dispaly = 2.0 * PI / globleVariables.m_numFFT4Dispaly;
                 globleVariables.FFTNv2 = (int)globleVariables.m_numFFT4Dispaly / 2;
                 // Fills N/2 twiddle factors e^(-j*2*pi*i/N). For N = 1024, w ≈ 0.006136 and 512
                 // entries are written. m_FFT4Dispalycomplex must hold at least 8192 entries for
                 // the 16K size.
                 for (int i = 0; i < globleVariables.FFTNv2; i++)
                 {
-                    globleVariables.m_FFT4Dispalycomplex[i].Re = (double)Math.Cos((globleVariables.wFFT4Dispaly) * i);
-                    globleVariables.m_FFT4Dispalycomplex[i].Im = (double)-Math.Sin((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Re = Math.Cos((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Im = -Math.Sin((globleVariables.wFFT4Dispaly) * i);
                 }
             }
         }
@@ -204,12 +204,12 @@ namespace WindowsApplication1
                 globleVariables.m_numFFT4Dispaly = 2048;
                 globleVariables.m_Lfft = 11;
 
-                globleVariables.wFFT4Dispaly = 2.0 * 3.1415926 / globleVariables.m_numFFT4Dispaly;
+                globleVariables.wFFT4Dispaly = 2.0 * PI / globleVariables.m_numFFT4Dispaly;
                 globleVariables.FFTNv2 = (int)globleVariables.m_numFFT4Dispaly / 2;
                 for (int i = 0; i < globleVariables.FFTNv2; i++)
                 {
-                    globleVariables.m_FFT4Dispalycomplex[i].Re = (double)Math.Cos((globleVariables.wFFT4Dispaly) * i);
-                    globleVariables.m_FFT4Dispalycomplex[i].Im = (double)-Math.Sin((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Re = Math.Cos((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Im = -Math.Sin((globleVariables.wFFT4Dispaly) * i);
                 }
             }
         }
@@ -221,12 +221,12 @@ namespace WindowsApplication1
                 globleVariables.m_numFFT4Dispaly = 4096;
                 globleVariables.m_Lfft = 12;
 
-                globleVariables.wFFT4Dispaly = 2.0 * 3.1415926 / globleVariables.m_numFFT4Dispaly;
+                globleVariables.wFFT4Dispaly = 2.0 * PI / globleVariables.m_numFFT4Dispaly;
                 globleVariables.FFTNv2 = (int)globleVariables.m_numFFT4Dispaly / 2;
                 for (int i = 0; i < globleVariables.FFTNv2; i++)
                 {
-                    globleVariables.m_FFT4Dispalycomplex[i].Re = (double)Math.Cos((globleVariables.wFFT4Dispaly) * i);
-                    globleVariables.m_FFT4Dispalycomplex[i].Im = (double)-Math.Sin((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Re = Math.Cos((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Im = -Math.Sin((globleVariables.wFFT4Dispaly) * i);
                 }
             }
         }
@@ -239,12 +239,12 @@ namespace WindowsApplication1
                 globleVariables.m_numFFT4Dispaly = 16384;
                 globleVariables.m_Lfft = 14;
 
-                globleVariables.wFFT4Dispaly = 2.0 * 3.1415926 / globleVariables.m_numFFT4Dispaly;
+                globleVariables.wFFT4Dispaly = 2.0 * PI / globleVariables.m_numFFT4Dispaly;
                 globleVariables.FFTNv2 = (int)globleVariables.m_numFFT4Dispaly / 2;
                 for (int i = 0; i < globleVariables.FFTNv2; i++)
                 {
-                    globleVariables.m_FFT4Dispalycomplex[i].Re = (double)Math.Cos((globleVariables.wFFT4Dispaly) * i);
-                    globleVariables.m_FFT4Dispalycomplex[i].Im = (double)-Math.Sin((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Re = Math.Cos((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Im = -Math.Sin((globleVariables.wFFT4Dispaly) * i);
                 }
             }
         }
@@ -256,12 +256,12 @@ namespace WindowsApplication1
                 globleVariables.m_numFFT4Dispaly = 8192;
                 globleVariables.m_Lfft = 13;
 
-                globleVariables.wFFT4Dispaly = 2.0 * 3.1415926 / globleVariables.m_numFFT4Dispaly;
+                globleVariables.wFFT4Dispaly = 2.0 * PI / globleVariables.m_numFFT4Dispaly;
                 globleVariables.FFTNv2 = (int)globleVariables.m_numFFT4Dispaly / 2;
                 for (int i = 0; i < globleVariables.FFTNv2; i++)
                 {
-                    globleVariables.m_FFT4Dispalycomplex[i].Re = (double)Math.Cos((globleVariables.wFFT4Dispaly) * i);
-                    globleVariables.m_FFT4Dispalycomplex[i].Im = (double)-Math.Sin((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Re = Math.Cos((globleVariables.wFFT4Dispaly) * i);
+                    globleVariables.m_FFT4Dispalycomplex[i].Im = -Math.Sin((globleVariables.wFFT4Dispaly) * i);
                 }
             }
         }

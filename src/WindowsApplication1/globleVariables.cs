@@ -168,7 +168,7 @@ namespace WindowsApplication1
         public static uint m_numFFT4Dispaly = 16384;
         public static int m_Lfft = 14;
         public static int FFTNv2 = 8192;
-        public static double wFFT4Dispaly = 2.0 * 3.1415926 / 16384;
+        public static double wFFT4Dispaly = 2.0 * 3.1415926 / m_numFFT4Dispaly;
         /// <summary>
         /// Twiddle factors e^(-j*2*pi*i/N) for i below FFTNv2, up to 8192 for the 16K size.
         /// </summary>
