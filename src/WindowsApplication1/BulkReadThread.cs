@@ -879,7 +879,7 @@ namespace WindowsApplication1
                  c.GraphView.Triggersp = 0;
                  c.GraphView.DrawTriggerLine();
 
-                 if (1 == c.GraphView.ChartY(2, bFlag, c.m_bPhaseLock, globleVariables.g_TrigEdgeFlag))
+                 if (1 == c.GraphView.ChartY(EnumIstrigParam.EnumIstrig_single, bFlag, c.m_bPhaseLock, globleVariables.g_TrigEdgeFlag))
                  {
                      //触发方式为单次触发
                      c.Invoke(c.settrigstart);
@@ -922,7 +922,7 @@ namespace WindowsApplication1
              }
              else
              {
-                 c.GraphView.ChartY(0, bFlag, c.m_bPhaseLock, 15);
+                 c.GraphView.ChartY(EnumIstrigParam.EnumIstrig_auto, bFlag, c.m_bPhaseLock, 15);
              }
 
              // The spectrum is drawn only when it is enabled and g_FuncIndex is 0.

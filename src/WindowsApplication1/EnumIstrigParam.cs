@@ -2,7 +2,7 @@ namespace WindowsApplication1
 {
     /// <summary>
     /// First argument of GraphView.ChartY: 0 free run, 1 triggered, 2 single trigger. Constants,
-    /// since the read thread passes the same modes as int literals.
+    /// since ChartY takes the mode as an int.
     /// </summary>
     public static class EnumIstrigParam
     {
